@@ -1,0 +1,137 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.ComponentModel;
+namespace VLCPlayer
+{
+    
+    /// <summary>
+    /// Major input/output options include:
+    /// dshow:// or "Direct Shows" also known as DirectX. DirectShow expect additional option as
+    /// to select your Video for Windows device (vdev), your Audio for Windows device (adev),
+    /// in and out chroma, and television region and your television channel you wish to tuner.
+    /// </summary>
+    public class VLCPlayer1 : UserControl
+    {
+        /// <summary>
+        /// The DirectShow option strings.
+        /// </summary>
+        string[] composite = new string[4];
+        /// <summary>
+        /// Empty string of Vdev.
+        /// </summary>
+        string vdev = "";
+        /// <summary>
+        /// Empty Adev string.
+        /// </summary>
+        string adev = "";
+        ///<summary>
+        ///Empty chroma string.
+        ///</summary>
+        string chroma = "";
+        /// <summary>
+        /// Empty channel string.
+        /// </summary>
+        string channel = "";
+        /// <summary>
+        /// Constructor for the VLCPlayer1 class.
+        /// Builds the DirectShow option strings.
+        /// </summary>
+        public VLCPlayer1()
+        {
+            InitializeComponent();
+            // The four strings are built once, here, from the field values at construction time,
+            // which are all empty, so each holds only its option prefix such as ":dshow-vdev=".
+            // Setting Vdev, Adev, Chroma or Channel afterwards does not change them.
+            composite[0] = ":dshow-vdev=" + vdev.Trim();
+            composite[1] = ":dshow-adev=" + adev.Trim();
+            composite[2] = ":dshow-chroma=" + chroma.Trim();
+            composite[3] = ":dshow-tuner-channel=" + channel.Trim();
+        }
+
+        /// <summary>
+        /// Gets and Sets the Video for Windows device.
+        /// </summary>
+        public string Vdev
+        {
+            get { return vdev; }
+            // Any value, including null, is stored as given; nothing here trims or checks it.
+            set { vdev = value; }
+        }
+
+        /// <summary>
+        /// Gets and Sets the Audio for Window device string.
+        /// </summary>
+        public string Adev 
+        {
+            get { return adev; }
+            set { adev = value; }
+        }
+
+        /// <summary>
+        /// Get and set the Chroma string.
+        /// </summary>
+        public string Chroma 
+        {
+            get { return chroma; }
+            set { chroma = value; }
+        }
+
+        /// <summary>
+        /// Gets and sets the Channel string.
+        /// </summary>
+        public string Channel
+        {
+            get { return channel; }
+            set { channel = value; }
+        }
+        /// <summary>
+        /// Loads the file name; currently does nothing.
+        /// </summary>
+        public void LoadFileName()
+        {
+          
+        }
+        /// <summary>
+        /// Overrides the Dispose method for this class.
+        /// </summary>
+        /// <param name="disposing">if true it releases resources.</param>
+        protected override void Dispose(bool disposing)
+        {
+            // InitializeComponent never assigns components, so it stays null and this null check
+            // is what keeps Dispose from throwing.
+            if(disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            // Runs whether or not disposing is true, so the base control always releases its own
+            // handle and resources.
+            base.Dispose(disposing);
+        }
+
+        #region Context Namespace
+        /// <summary>
+        /// Designer components container.
+        /// </summary>
+        private IContainer components;
+
+        /// <summary>
+        /// Creates UI WindowsForms, default layout properties are
+        /// AutoScaleDimensions, AutoScaleMode, Name. 
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager 
+                resources = 
+                    new System.ComponentModel.ComponentResourceManager(
+                        typeof(VLCPlayer1));
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = 
+                System.Windows.Forms.AutoScaleMode.Font;            
+            this.Name = "VLCPlayer1";
+            this.ResumeLayout(false);
+        }
+        #endregion  
+    }
+}
