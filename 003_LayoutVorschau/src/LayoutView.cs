@@ -8,6 +8,7 @@ using System.Xml;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Microsoft.Win32;
+using ValbeRa;
 
 namespace LayoutVorschau
 {
