@@ -15,7 +15,8 @@ namespace ValbeRa
     {
         Folder = 0,
         Layout = 1,
-        Group = 2
+        Group = 2,
+        Units = Folder
     }
 
     public enum ObjectArt

@@ -10,19 +10,14 @@ using System.Management;
 using Microsoft.Win32;
 using System.Web.Services;
 using System.Web.Services.Protocols;
-using Inv5;
-using MultiBrowserFunc;
-using MultiPictureFunc;
 using Serial;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 
 using Microsoft.DirectX.AudioVideoPlayback;
-using MX_Player_XP;
 
 using System.Timers;
 
-using Common;
 using System.Resources;
 
 namespace ValbeRa
