@@ -1,6 +1,8 @@
 // Stand-in for Managed DirectX AudioVideoPlayback's Video (assembly Microsoft.DirectX.AudioVideoPlayback): plays
 // nothing; FromFile only reads the length of an AVI from its main header (avih), other formats throw.
+using System;
 using System.IO;
+using System.Text;
 
 namespace Microsoft.DirectX.AudioVideoPlayback
 {
@@ -10,7 +12,7 @@ namespace Microsoft.DirectX.AudioVideoPlayback
 
         public static Video FromFile(string fileName)
         {
-            using (var r = new BinaryReader(File.OpenRead(fileName)))
+            using (var r = new BinaryReader(File.OpenRead(fileName), Encoding.ASCII))
             {
                 if (new string(r.ReadChars(4)) != "RIFF" || r.ReadInt32() == 0 || new string(r.ReadChars(4)) != "AVI ")
                     throw new NotSupportedException("Only AVI files can be read: " + fileName);
