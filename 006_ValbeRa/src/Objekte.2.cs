@@ -13,19 +13,12 @@ using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Navigator;
 using MultiBrowser;
-using RTFBlockLibrary;
-using PictureGallery;
 using Serial;
 using System.Management;
 using System.CodeDom.Compiler;
 using Microsoft.CSharp;
-using TouchPadtooolLib;
-using Pen_Programm;
 using ScrollTextLib;
-using Calendar_Tool;
-using VisualCopy_Tool;
 using Microsoft.Win32;
-using local;
 using System.IO.Ports;
 
 namespace ValbeRa

@@ -1,6 +1,5 @@
 namespace ValbeRa
 {
-    using UsbSerial;
     using System;
     using System.Drawing;
     using System.IO;
@@ -12,13 +11,11 @@ namespace ValbeRa
     using ComponentFactory.Krypton.Navigator;
     using ComponentFactory.Krypton.Toolkit;
     using ScrollTextLib;
-    using Calendar.DayView;
     using File = System.IO.File;
 
     public partial class Objekte : KryptonForm
     {
         private IContainer components;
-        private bool isLayoutEdit;
         private StatusStrip statusStrip1;
         private KryptonPanel kryptonPanel1;
         private KryptonPanel kryptonPanel2;
@@ -212,7 +209,8 @@ namespace ValbeRa
         private Color DynamicFontColor;
         private Font DynamicFont;
         #region Import - CopyFileEx
-        private delegate void Fortschritt(Int64 gesamtBytes, Int64 bereitsKopiert, Int64 dateiBytes, Int64 dateiKopiert, Int32 streamNummer, Int32 zustand, IntPtr quelle, IntPtr ziel, IntPtr data);
+        private const Int32 COPY_FILE_RESTARTABLE = 2;
+        private const Int32 PROGRESS_CONTINUE = 0;
 
         [DllImport("Kernel32.dll", CharSet = CharSet.Auto, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
         private static extern Boolean CopyFileEx(String lpExistingFileName, String lpNewFileName, Fortschritt lpFortschrittRoutine, IntPtr lpData, ref Boolean pbCancel, Int32 dwCopyFlags);

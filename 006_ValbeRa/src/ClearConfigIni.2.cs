@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ValbeRa
+{
+    public partial class ClearConfigIni : Control
+    {
+    }
+}
