@@ -17,13 +17,13 @@ namespace ValbeRa
         {
             base.SuspendLayout();
             this.BackColor = Color.Black;
+            base.Bounds = Screen.PrimaryScreen.Bounds;
             base.FormBorderStyle = FormBorderStyle.None;
             base.Name = "black";
             base.ShowIcon = false;
             base.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.Manual;
             base.TopMost = true;
-            base.WindowState = FormWindowState.Maximized;
             base.ResumeLayout(false);
         }
     }
