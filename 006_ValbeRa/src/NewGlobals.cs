@@ -455,12 +455,12 @@ namespace ValbeRa
                     node4.Attributes["AutoStart"].Value = "1";
                     // The Run key under the current user starts the TCP server executable at that
                     // user's next logon. The checkbox tooltip says a restart is needed.
-                    RegistryKey myKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                    RegistryKey myKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                     myKey.SetValue(name, value);
                     myKey.Close();
                 } else {
                     node4.Attributes["AutoStart"].Value = "0";
-                    RegistryKey myKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                    RegistryKey myKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                     // Passing false means no exception is thrown if the value is already absent,
                     // so unchecking works even when autostart was never turned on.
                     myKey.DeleteValue(name, false); 
@@ -487,14 +487,14 @@ namespace ValbeRa
                 if (ckbTcpServerAutostart.Checked == true)
                 {
                     attribute3.Value = "1";
-                    RegistryKey myKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                    RegistryKey myKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                     myKey.SetValue(name, value);
                     myKey.Close();
                 }
                 else
                 {
                     attribute3.Value = "0";
-                    RegistryKey myKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                    RegistryKey myKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                     myKey.DeleteValue(name, false);
                     myKey.Close();
                 }
