@@ -211,6 +211,18 @@ namespace ValbeRa
 				}
 			}
 		}
+
+		/// <summary>
+		/// The pool content and layouts of Sourceproject as the export queues them (filename relative to the program folder).
+		/// </summary>
+		internal List<UebertragungsListen> Dateien()
+		{
+			this.cbProjekte(this.sourceproject);
+			ueListe.Clear();
+			this.UebertrageContent();
+			this.UebertrageLayouts();
+			return ueListe;
+		}
 		#endregion - id-Abfrage
 
 		#region - Programmende

@@ -285,11 +285,11 @@ namespace ValbeRa
 				cbProjekte.Enabled = false;
 
 				lbxStatus.Items.Clear();
+				ueListe.Clear();
 				if (TestConnection())
 				{
 					// The queue is filled in this order: content from the pool, then layouts, then
 					// one project entry per selected player. The worker sends it in that order.
-					ueListe.Clear();
 					UebertrageContent();
 					UebertrageLayouts();
 					for (int i= 0; i < listViewPlayer.SelectedItems.Count; i++)
@@ -523,7 +523,7 @@ namespace ValbeRa
 						do
 						{
 							lbxStatus.Invoke(new MethodInvoker(delegate { lbxStatus.Items.Add("Transfer: " + name + " / " + formatFileSize(groesse) + " / " + System.DateTime.Now.ToString(" dd. MMM yy HH:mm")); }));
-							label1.Invoke(new MethodInvoker(delegate {  lbxStatus.Text = "Transfer: " + name; }));
+							label1.Invoke(new MethodInvoker(delegate {  label1.Text = "Transfer: " + name; }));
 							
 							// Send a byte array
 							using (FileStream fs = new FileStream(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath,filename), FileMode.Open, FileAccess.Read, FileShare.Read))
