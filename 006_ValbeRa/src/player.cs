@@ -44,6 +44,8 @@ namespace ValbeRa
             if (disposing && components != null)
             {
                 components.Dispose();
+                // The watermark is a form of its own and would otherwise stay on screen.
+                frmdemofenster.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -354,8 +356,11 @@ namespace ValbeRa
 			{
 				XmlNode part = parts[n-1];
 				XmlAttribute type = part.Attributes["type"];
-                SchreibeLogDateien(type.Value.ToString());
+                // A failing object is logged and skipped, so the others still show.
+                try
+                {
 				CheckOK(type == null, part, "Das type-Attribute fehlt");
+                SchreibeLogDateien(type.Value.ToString());
 				string controlType = part.Attributes["type"].Value;
 				// Type.GetType only searches the calling assembly and mscorlib for a bare name, so
 				// Windows Forms types are qualified with the Windows Forms assembly's full name.
@@ -384,6 +389,11 @@ namespace ValbeRa
                     // run in FestCodierterTag act on a control that is already on the form.
                     Controls.Add(c);
                     EinzelneAttributeAusparsen(part, expectedType, c);
+                }
+                }
+                catch (Exception e)
+                {
+                    SchreibeErrorDateien(e.Message);
                 }
 			}
 		}
@@ -421,12 +431,12 @@ namespace ValbeRa
                     {
                         // The "|StartupPath|" placeholder maps to the pool folder, not to the
                         // startup folder itself.
-                        attribute.Value = attribute.Value.Replace("|StartupPath|", apppoolfolder);
+                        attribute.Value = Pool(attribute.Value, apppoolfolder);
                         prop.SetValue(control, attribute.Value, null);
                     }
                     else if (prop.PropertyType == typeof(Image))
                     {
-                        attribute.Value = attribute.Value.Replace("|StartupPath|", apppoolfolder);
+                        attribute.Value = Pool(attribute.Value, apppoolfolder);
                         Image image = Image.FromFile(attribute.Value);
                         prop.SetValue(control, image, new object[0]);
                     }
@@ -475,7 +485,7 @@ namespace ValbeRa
             if (control.GetType().Name == "WebBrowser" & attribute.Name == "Navigate")
 			{
                 // For Navigate the placeholder becomes a file URI to the pool folder.
-                attribute.Value = attribute.Value.Replace("|StartupPath|", "file:///" + apppoolfolder);
+                attribute.Value = Pool(attribute.Value, new Uri(apppoolfolder).AbsoluteUri);
                 ((System.Windows.Forms.WebBrowser)control).Navigate(attribute.Value.Trim());
 				return true;
 			}
@@ -569,6 +579,14 @@ namespace ValbeRa
 		{
 			ThrowExp(exp, part, message, arg, null, null);
 		}
+
+        /// <summary>
+        /// "|StartupPath|\a.jpg" becomes ordner + separator + "a.jpg", so the path also opens on Linux.
+        /// </summary>
+        private string Pool(string wert, string ordner)
+        {
+            return wert.Replace("|StartupPath|\\", ordner + Path.DirectorySeparatorChar).Replace("|StartupPath|", ordner);
+        }
 
         private void player_KeyDown(object sender, KeyEventArgs e)
         {

@@ -137,7 +137,8 @@ namespace TextAnimator
 			sb=new System.Text.StringBuilder();
 			while(ok)
 			{
-				if(TextRenderer.MeasureText((sb.ToString()+" "),Font).Width < ClientRectangle.Width)
+				// The '.' keeps the spaces measured: Mono's MeasureText drops trailing blanks.
+				if(TextRenderer.MeasureText((sb.ToString()+" ."),Font).Width < ClientRectangle.Width)
 				{
 					sb.Insert(0," ");
 				}
@@ -242,7 +243,7 @@ namespace TextAnimator
 			string feld=string.Empty;
 			while(ok)
 			{
-				if(TextRenderer.MeasureText((feld+sb[z].ToString()),Font).Width < label1.Width)
+				if(TextRenderer.MeasureText((feld+sb[z].ToString()+"."),Font).Width < label1.Width)
 				{
 					feld=feld+sb[z];
 					z++;
