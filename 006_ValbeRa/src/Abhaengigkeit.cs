@@ -443,14 +443,14 @@ namespace ValbeRa
                         {
                             if (item.SubItems[1].Text == "Group")
                             {
-                                if (xmlNode.Attributes["Layout"].Value == kplpfad.Substring(0, kplpfad.LastIndexOf(".lot")))
+                                if (imgArt == ImageArt.Units ? xmlNode.Attributes["Layout"].Value.StartsWith(folder + @"\") : xmlNode.Attributes["Layout"].Value == kplpfad.Substring(0, kplpfad.LastIndexOf(".lot")))
                                 {
                                     rootNode.RemoveChild(xmlNode);
                                 }
                             }
                             else
                             {
-                                if (xmlNode.Attributes["name"].Value == kplpfad)
+                                if (imgArt == ImageArt.Units ? xmlNode.Attributes["name"].Value.StartsWith(folder + @"\") : xmlNode.Attributes["name"].Value == kplpfad)
                                 {
                                     rootNode.RemoveChild(xmlNode);
                                 }

@@ -144,6 +144,7 @@ namespace ValbeRa
 
         private void SaveGroup_Load(object sender, EventArgs e)
         {
+            this.txtDateiName.Text = Path.GetFileNameWithoutExtension(this.dateiname);
         }
 
         public string Rootpfad
