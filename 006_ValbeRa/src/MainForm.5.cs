@@ -181,9 +181,12 @@ namespace ValbeRa
 			if (layoutView.Layoutfile != "")
 			{
 				layoutView.LeseLayout();
-				if (layoutView.Horizontal > 0 && layoutView.Vertikal > 0)
+				Size platz = kryptonPanelLayoutView.ClientSize - new Size(20, 20);
+				if (layoutView.Horizontal > 0 && layoutView.Vertikal > 0 && platz.Width > 0 && platz.Height > 0)
 				{
-					layoutView.Faktor = Math.Min((double)layoutView.Width / layoutView.Horizontal, (double)layoutView.Height / layoutView.Vertikal);
+					// LayoutView divides layout units by Faktor.
+					layoutView.Faktor = Math.Max((double)layoutView.Horizontal / platz.Width, (double)layoutView.Vertikal / platz.Height);
+					layoutView.Size = new Size((int)(layoutView.Horizontal / layoutView.Faktor), (int)(layoutView.Vertikal / layoutView.Faktor));
 				}
 			}
 			layoutView.Visible = layoutView.Layoutfile != "";
