@@ -69,7 +69,7 @@ static class Editor
     {
         Bei(f => f.GetType().Name == "MessageBoxForm", f =>
         {
-            if (text != null) text[0] = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text;
+            if (text != null) text[0] = Feld<string>(f, "msgbox_text");
             f.DialogResult = r;
         });
     }
@@ -105,7 +105,9 @@ public class MainFormTests
             layouts.Items[1].Selected = true;
             Application.DoEvents();
             Assert.Equal("Start", Editor.Feld<LayoutVorschau.LayoutView>(f, "layoutView").Layoutfile);
-            Assert.Equal(800, Editor.Feld<LayoutVorschau.LayoutView>(f, "layoutView").Horizontal);
+            var vorschau = Editor.Feld<LayoutVorschau.LayoutView>(f, "layoutView");
+            Assert.Equal(800, vorschau.Horizontal);
+            Assert.InRange(vorschau.Width, 800 / vorschau.Faktor - 1, 800 / vorschau.Faktor);
             Assert.Equal("Home", Editor.Feld<ComponentFactory.Krypton.Ribbon.KryptonRibbonTab>(f, "kryptonRibbonTab1").Text);
             Assert.True(Editor.Feld<Control>(f, "dayView1").Width > 100);
         }

@@ -78,7 +78,7 @@ namespace MultiBrowser
         		{
         			// int.Parse throws on text that is not a number. The time is only read when
         			// there are several entries.
-        			loopTime = int.Parse(szeit[1].ToString().Trim());
+        			loopTime = int.Parse(szeit[szeit.Length - 1].ToString().Trim());
 
         		}
         		looptimer.Enabled=true;
@@ -115,7 +115,7 @@ namespace MultiBrowser
         	{
         		if (szeit.Length >1)
         		{
-        			loopTime = int.Parse(szeit[1].ToString().Trim());
+        			loopTime = int.Parse(szeit[szeit.Length - 1].ToString().Trim());
 
         		}
         		looptimer.Enabled=true;
@@ -391,7 +391,7 @@ namespace MultiBrowser
 				// An entry without "+seconds" keeps the interval of the previous entry.
 				if (szeit.Length >1)
 	        	{
-	        		loopTime = int.Parse(szeit[1].ToString().Trim());
+	        		loopTime = int.Parse(szeit[szeit.Length - 1].ToString().Trim());
 		            if (loopTime <= 0)
 		            {
 		                loopTime = 5;

@@ -75,7 +75,7 @@ namespace MultiPicture
             else if (pictures.Length > 1) {
                 Image = Image.FromFile(firstFile);
                 if (timearray.Length > 1) {
-                    this.loopTime = int.Parse(timearray[1].ToString().Trim());
+                    this.loopTime = int.Parse(timearray[timearray.Length - 1].ToString().Trim());
                 }
                 this.looptimer.Enabled = true;
                 // Zero or negative seconds fall back to 5, because the interval is loopTime times
@@ -108,7 +108,7 @@ namespace MultiPicture
                 // Only an entry with "+seconds" changes the interval; otherwise the previous one
                 // is kept.
                 if (timearray.Length > 1) {
-                    this.loopTime = int.Parse(timearray[1].ToString().Trim());
+                    this.loopTime = int.Parse(timearray[timearray.Length - 1].ToString().Trim());
                     if (this.loopTime <= 0) this.loopTime = 5;
                     this.looptimer.Interval = this.loopTime * 1000;
                 }
