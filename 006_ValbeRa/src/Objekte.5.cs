@@ -170,9 +170,9 @@ namespace ValbeRa
 
                 // The destination is a folder named after the last segment of the source path,
                 // created inside the pool folder. For example, "D:\media\clips" becomes
-                // "<pool>\clips". If the path ends in a backslash, the segment is empty and the
+                // "<pool>\clips". If the path ends in a separator, the segment is empty and the
                 // files go straight into the pool folder.
-                string destCopyPath = sourceCopyPath.Substring(sourceCopyPath.LastIndexOf("\\") + 1, sourceCopyPath.Length - sourceCopyPath.LastIndexOf("\\") - 1);
+                string destCopyPath = Path.GetFileName(sourceCopyPath);
 
                 if (destCopyPath.Trim() != "")
                 {

@@ -51,6 +51,7 @@ namespace ComponentFactory.Krypton.Navigator
     public class KryptonNavigator : DrawnControl, ISupportInitialize
     {
         KryptonPage selected;
+        int first;
         public KryptonNavigator() { Pages = new KryptonCollection<KryptonPage>(Sync); }
         public KryptonCollection<KryptonPage> Pages { get; }
         public NavigatorButton Button { get; } = new NavigatorButton();
@@ -83,14 +84,25 @@ namespace ComponentFactory.Krypton.Navigator
         {
             foreach (var p in Pages) p.SetBounds(0, 26, Width, Math.Max(0, Height - 26));
         }
+        // Tabs wider than the strip scroll: the < and > buttons at its right end move the first tab shown.
         protected override void Draw(Graphics g)
         {
-            int x = 2;
-            foreach (var p in Pages)
-                if (p.Visible) x = Item(g, p, new Rectangle(x, 2, W(g, p.Text, null, false), 24), p.Text, null, p == selected).Right;
+            var tabs = Pages.Where(p => p.Visible).ToList();
+            int x = 2, right = tabs.Sum(p => W(g, p.Text, null, false)) > Width - 4 ? Width - 42 : Width;
+            for (int i = right < Width ? first : 0; i < tabs.Count && x + W(g, tabs[i].Text, null, false) <= right; i++)
+                x = Item(g, tabs[i], new Rectangle(x, 2, W(g, tabs[i].Text, null, false), 24), tabs[i].Text, null, tabs[i] == selected).Right;
+            if (right < Width)
+            {
+                Item(g, -1, new Rectangle(right, 2, 20, 24), "<", null, false);
+                Item(g, 1, new Rectangle(right + 20, 2, 20, 24), ">", null, false);
+            }
             g.DrawLine(SystemPens.ControlDark, 0, 25, Width, 25);
         }
-        protected override void Hit(object o) => SelectedPage = (KryptonPage)o;
+        protected override void Hit(object o)
+        {
+            if (o is int d) { first = Math.Max(0, Math.Min(first + d, Pages.Count(p => p.Visible) - 1)); Invalidate(); }
+            else SelectedPage = (KryptonPage)o;
+        }
         public void BeginInit() { }
         public void EndInit() { }
     }
