@@ -44,14 +44,15 @@ static class Editor
         Application.DoEvents();
     }
 
-    // Runs bedienen once on the next open form that passt accepts (a modal dialog or a message box).
+    // Runs bedienen once on the next open form that passt accepts (a modal dialog or a message box), when it is the
+    // newest visible form (no dialog of its own is open over it).
     public static void Bei(Func<Form, bool> passt, Action<Form> bedienen)
     {
         var t = new Timer { Interval = 50 };
         t.Tick += (s, e) =>
         {
-            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && passt(x));
-            if (f == null) return;
+            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible);
+            if (f == null || !passt(f)) return;
             t.Stop();
             t.Dispose();
             bedienen(f);
