@@ -96,11 +96,19 @@ namespace ValbeRa
 
 		private void ProjektGeladen()
 		{
+			ZeigeProjektName();
+			LadePlayerListe();
+			LadeTermine();
+		}
+
+		/// <summary>
+		/// The project as it is now counts as unchanged under projektName.
+		/// </summary>
+		private void ZeigeProjektName()
+		{
 			isChangedStatus = false;
 			kHeaderGroupGlobal.ValuesSecondary.Heading = projektName;
 			toolStripStatusLabel1.Text = projektName;
-			LadePlayerListe();
-			LadeTermine();
 		}
 
 		private void LadeProjektListe()

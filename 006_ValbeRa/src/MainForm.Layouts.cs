@@ -87,7 +87,7 @@ namespace ValbeRa
 			ListViewItem item = listViewLayouts.Items[e.Item];
 			e.CancelEdit = true;
 			string endung = LayoutEndung(item.ImageIndex);
-			if (e.Label == null || e.Label.Trim() == "" || e.Label.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || File.Exists(Pfad("layouts", LayoutRelativ(e.Label.Trim() + endung))))
+			if (e.Label == null || !saveFixDialog.GueltigerName(e.Label.Trim()) || File.Exists(Pfad("layouts", LayoutRelativ(e.Label.Trim() + endung))))
 			{
 				return;
 			}

@@ -31,7 +31,7 @@ namespace ValbeRa
 				return SpeichereProjektAls();
 			}
 			projektDoc.Save(ProjektDatei(projektName));
-			ProjektGeladen();
+			ZeigeProjektName();
 			LadeProjektListe();
 			return true;
 		}

@@ -79,7 +79,7 @@ namespace ValbeRa
             {
                 name = name.Substring(0, name.Length - this.fileExtension.Length).Trim();
             }
-            if (name == "" || name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || name.IndexOfAny("\\/:*?\"<>|".ToCharArray()) >= 0)
+            if (!GueltigerName(name))
             {
                 MessageBox.Show("Please enter a valid name.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -91,6 +91,14 @@ namespace ValbeRa
             }
             this.fileName = name;
             base.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// A file name without folder parts, valid on Windows as on Linux.
+        /// </summary>
+        internal static bool GueltigerName(string name)
+        {
+            return name != "" && name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0 && name.IndexOfAny("\\/:*?\"<>|".ToCharArray()) < 0;
         }
 
         public void setzeText(string text)
