@@ -163,6 +163,8 @@ public class PlayerTests
         var p = new player { Text = "g.grp" };
         var gesehen = new StringBuilder();
         p.VisibleChanged += (s, e) => { if (p.Visible && Application.OpenForms.OfType<black>().Any(b => b.Visible)) gesehen.Append('|'); };
+        // The player's bounds last seen in each layout, by the sequence so far.
+        var grenzen = new System.Collections.Generic.Dictionary<string, Rectangle>();
         p.Show();
         try
         {
@@ -170,8 +172,10 @@ public class PlayerTests
             {
                 string code = Objekt<TV.TV>(p) == null ? "" : Objekt<TV.TV>(p).Code;
                 if (!gesehen.ToString().EndsWith(code)) gesehen.Append(code);
-                return gesehen.ToString().StartsWith("A|B|A");
+                if (p.Visible && code != "") grenzen[gesehen.ToString()] = p.Bounds;
+                return gesehen.ToString().StartsWith("A|B|A|B");
             }, 8000), gesehen.ToString());
+            Assert.Equal(new[] { grenzen["A"], grenzen["A"] }, new[] { grenzen["A|B"], grenzen["A|B|A"] });
             Assert.Single(p.Controls);
             Assert.DoesNotContain(Application.OpenForms.OfType<black>(), b => b.Visible);
         }
@@ -254,6 +258,37 @@ public class PlayerTests
         finally
         {
             sp.Dispose();
+        }
+    }
+
+    [Fact]
+    public void StartPlayerSpieltGruppeUndSchliesstJedesSchwarz()
+    {
+        Editor.Leere();
+        Layout("a.lot", Tv("A"));
+        Layout("b.lot", Tv("B"));
+        File.WriteAllText(Pfad("layouts", "g.grp"), "<Controls><Control Layout=\"a\" LoopTime=\"1\" /><Control Layout=\"b\" LoopTime=\"1\" /></Controls>");
+        using (var sp = new startPlayer(Projekt("0:00", "23:59", Taeglich("0:00", "g.grp", true)), Application.StartupPath))
+        {
+            foreach (string t in new[] { "timer1", "timer2", "timer3" }) Editor.Feld<Timer>(sp, t).Interval = 100;
+            string gesehen = "";
+            int schwarz = -1;
+            // The editor's Start Player shows startPlayer modally.
+            Editor.Bei<startPlayer>(s =>
+            {
+                Ui.Warte(() =>
+                {
+                    Form g = Offen("g.grp");
+                    string code = g == null || Objekt<TV.TV>(g) == null ? "" : Objekt<TV.TV>(g).Code;
+                    if (!gesehen.EndsWith(code)) gesehen += code;
+                    return gesehen.StartsWith("ABA");
+                }, 8000);
+                schwarz = Application.OpenForms.OfType<black>().Count();
+                s.Close();
+            });
+            sp.ShowDialog();
+            Assert.StartsWith("ABA", gesehen);
+            Assert.Equal(0, schwarz);
         }
     }
 

@@ -36,6 +36,8 @@ namespace ValbeRa
         /// Index of the next group layout to show.
         /// </summary>
         private int layoutzaehler;
+        // The window state that player_Load chose; a group's layout switch restores it.
+        private FormWindowState fensterzustand;
         private System.Windows.Forms.Timer timerDemoFenster;
         private demofenster frmdemofenster = new demofenster();
 
@@ -169,6 +171,7 @@ namespace ValbeRa
             {
                 WindowState = System.Windows.Forms.FormWindowState.Maximized;
             }
+            fensterzustand = WindowState;
             StarteLayout();
             if (MainForm.ProgrammArt == "Demo")
             {
@@ -344,7 +347,14 @@ namespace ValbeRa
             this.BackColor = Color.Black;
             Layouts(grpListe[layoutzaehler].GetLayout());
             this.Visible = true;
+            // Under Mono a form hidden and shown again loses its maximized state and may report Normal
+            // while maximized, so the state goes through Normal before it is set again.
+            WindowState = FormWindowState.Normal;
+            WindowState = fensterzustand;
             blackform.Close();
+            // Mono refuses Close while a modal form (startPlayer) is active, so the black form is
+            // disposed as well.
+            blackform.Dispose();
             layoutzaehler++;
         }
   
