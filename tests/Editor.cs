@@ -75,6 +75,28 @@ static class Editor
         });
     }
 
+    // Runs the start's licence check as Program.Main does, answering its messages and key dialog with OK.
+    public static void Pruefe()
+    {
+        bool fertig = false;
+        Action weiter = null;
+        weiter = () => Bei(f => fertig || f.GetType().Name == "MessageBoxForm" || f is FrmKeyInput, f =>
+        {
+            if (fertig) return;
+            f.DialogResult = DialogResult.OK;
+            weiter();
+        });
+        weiter();
+        try
+        {
+            typeof(MainForm).Assembly.GetType("ValbeRa.Program").GetMethod("PruefeLizenz", Alle).Invoke(null, null);
+        }
+        finally
+        {
+            fertig = true;
+        }
+    }
+
     // Empties the run-time folders beside the program.
     public static void Leere()
     {
@@ -115,6 +137,21 @@ public class MainFormTests
         finally
         {
             f.Dispose();
+        }
+    }
+
+    [Fact]
+    public void StartPrueftDieLizenzUndLaeuftAlsDemo()
+    {
+        MainForm.ProgrammArt = null;
+        try
+        {
+            Editor.Pruefe();
+            Assert.Equal("Demo", MainForm.ProgrammArt);
+        }
+        finally
+        {
+            MainForm.ProgrammArt = null;
         }
     }
 }

@@ -353,21 +353,40 @@ public class PlayerTests
     {
         Editor.Leere();
         Layout("x.lot");
-        MainForm.ProgrammArt = "Demo";
-        player p = null;
+        Editor.Pruefe();
+        var p = new player { Text = "x.lot" };
+        Form demo = Editor.Feld<Form>(p, "frmdemofenster");
+        Timer umschalten = Editor.Feld<Timer>(p, "timerDemoFenster");
+        umschalten.Interval = 100;
+        bool anfangs = false, wieder = false;
+        Color farbe = Color.Empty;
         try
         {
-            p = Spiele("x.lot");
-            Form demo = Editor.Feld<Form>(p, "frmdemofenster");
-            Assert.True(demo.Visible);
-            Assert.True(Editor.Feld<Timer>(p, "timerDemoFenster").Enabled);
+            // The editor plays a layout modally; once shown again, the demo window stands above it.
+            Editor.Bei(f => f == demo, f =>
+            {
+                anfangs = umschalten.Enabled;
+                wieder = Ui.Warte(() => !demo.Visible) && Ui.Warte(() => demo.Visible);
+                umschalten.Enabled = false;
+                Ui.Warte(() => false, 500);
+                using (var b = new Bitmap(1, 1))
+                {
+                    using (var g = Graphics.FromImage(b)) g.CopyFromScreen(demo.Left + 5, demo.Top + 5, 0, 0, new Size(1, 1));
+                    farbe = b.GetPixel(0, 0);
+                }
+                p.Close();
+            });
+            p.ShowDialog();
+            Assert.True(anfangs);
+            Assert.True(wieder);
+            Assert.Equal(Color.White.ToArgb(), farbe.ToArgb());
             p.Dispose();
             Assert.True(demo.IsDisposed);
         }
         finally
         {
             MainForm.ProgrammArt = null;
-            p?.Dispose();
+            p.Dispose();
         }
     }
 }

@@ -175,7 +175,8 @@ namespace ValbeRa
             StarteLayout();
             if (MainForm.ProgrammArt == "Demo")
             {
-                frmdemofenster.Show();
+                // Owned by the player, so a window manager keeps it above the player once shown again.
+                frmdemofenster.Show(this);
                 timerDemoFenster.Enabled = true;
             }
 		}
