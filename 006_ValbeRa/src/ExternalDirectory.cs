@@ -304,6 +304,7 @@ namespace ValbeRa
 			ueListe.Add(new UebertragungsListen("projects\\" + this.sourceproject.Trim(), "playliste.projekt"));
 		}
 
+		// Runs on the worker's thread, so the status text is set through the form's Invoke.
 		private void worker_DoWork(object sender, DoWorkEventArgs e)
 		{
 			int anzDateien = 0;
@@ -338,7 +339,7 @@ namespace ValbeRa
 								{
 									anzDateien--;
 									fe++;
-									this.tsLabel.Text = u.projectname + " is already available. ";
+									this.Invoke(new MethodInvoker(delegate { this.tsLabel.Text = u.projectname + " is already available. "; }));
 									// Progress reports the number of files handled, not a
 									// percentage, which matches the Maximum set to the list count.
 									worker.ReportProgress(fe);
@@ -357,12 +358,12 @@ namespace ValbeRa
 								nord = nord + spl[p].Trim() + "\\";
 								if (Directory.Exists(Path.Combine(this.targetpool, nord)) == false)
 								{
-									this.tsLabel.Text = nord + " is created.";
+									this.Invoke(new MethodInvoker(delegate { this.tsLabel.Text = nord + " is created."; }));
 									Directory.CreateDirectory(Path.Combine(this.targetpool, nord));
 								}
 							}
 						}
-						this.tsLabel.Text = u.projectname + " is copied.";
+						this.Invoke(new MethodInvoker(delegate { this.tsLabel.Text = u.projectname + " is copied."; }));
 						File.Copy(Path.Combine(Application.StartupPath, u.filename), Path.Combine(this.targetpool, u.projectname), true);
 						FileInfo finfo = new FileInfo(Path.Combine(this.targetpool, u.projectname));
 						// The copy takes the source's write time so the length and 20-second test
