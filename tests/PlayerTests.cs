@@ -363,7 +363,7 @@ public class PlayerTests
         try
         {
             // The editor plays a layout modally; once shown again, the demo window stands above it.
-            Editor.Bei(f => f == demo, f =>
+            Editor.Bei(f => f == demo || f == p, f =>
             {
                 anfangs = umschalten.Enabled;
                 wieder = Ui.Warte(() => !demo.Visible) && Ui.Warte(() => demo.Visible);
