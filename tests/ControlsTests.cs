@@ -158,9 +158,10 @@ public class ControlsTests : IDisposable
     [Fact]
     public void PlusImDateinamenBleibtTeilDesNamens()
     {
-        string liste = Ui.Png(dir, "x+y.png", Color.Red) + "+1;" + Ui.Png(dir, "b.png", Color.Blue) + "+1";
-        var p = new MultiPicture.MultiPicture { Filename = liste };
-        var m = new MultiBrowser.MultiBrowser { Filename = liste };
+        // The first entry has no seconds of its own, so LoopTime holds for it.
+        string liste = Ui.Png(dir, "x+y.png", Color.Red) + ";" + Ui.Png(dir, "b.png", Color.Blue) + "+1;" + Ui.Png(dir, "c+d.png", Color.Lime) + "+1";
+        var p = new MultiPicture.MultiPicture { Filename = liste, LoopTime = 1 };
+        var m = new MultiBrowser.MultiBrowser { Filename = liste, LoopTime = 1 };
         Func<Color> mfarbe = () => Ui.Farbe(m.Controls.OfType<PictureBox>().Single().Image);
         using (Ui.Zeige(100, 100, p, m))
         {
@@ -169,6 +170,51 @@ public class ControlsTests : IDisposable
             Assert.Equal(Color.Red.ToArgb(), Ui.Farbe(p.Image).ToArgb());
             Assert.Equal(Color.Red.ToArgb(), mfarbe().ToArgb());
             Assert.True(Ui.Warte(() => Ui.Farbe(p.Image).ToArgb() == Color.Blue.ToArgb() && mfarbe().ToArgb() == Color.Blue.ToArgb()));
+            Assert.True(Ui.Warte(() => Ui.Farbe(p.Image).ToArgb() == Color.Lime.ToArgb() && mfarbe().ToArgb() == Color.Lime.ToArgb()));
+        }
+    }
+
+    [Fact]
+    public void BilderWerdenBeimWechselFreigegebenUndNeuesLadenBeginntVorn()
+    {
+        string a = Ui.Png(dir, "a.png", Color.Red), b = Ui.Png(dir, "b.png", Color.Blue), c = Ui.Png(dir, "c.png", Color.Lime);
+        var p = new MultiPicture.MultiPicture { Filename = a + "+1;" + b + "+1;" + c + "+1" };
+        var m = new MultiBrowser.MultiBrowser { Filename = p.Filename };
+        Func<PictureBox> mbox = () => m.Controls.OfType<PictureBox>().LastOrDefault();
+        using (Ui.Zeige(100, 100, p, m))
+        {
+            p.LoadFileName();
+            m.LoadFileName(Guid.NewGuid());
+            Image p0 = p.Image, m0 = mbox().Image;
+            Assert.True(Ui.Warte(() => Ui.Farbe(p.Image).ToArgb() == Color.Lime.ToArgb()));
+            Assert.True(Ui.Warte(() => mbox() != null && Ui.Farbe(mbox().Image).ToArgb() == Color.Lime.ToArgb()));
+            // A disposed image has no size any more.
+            Assert.Throws<ArgumentException>(() => p0.Width);
+            Assert.Throws<ArgumentException>(() => m0.Width);
+            p.Filename = a + "+1;" + b + "+1";
+            p.LoadFileName();
+            Assert.Equal(Color.Red.ToArgb(), Ui.Farbe(p.Image).ToArgb());
+            Assert.True(Ui.Warte(() => Ui.Farbe(p.Image).ToArgb() == Color.Blue.ToArgb(), 5000));
+        }
+    }
+
+    [Fact]
+    public void MultiBrowserZeigtWebadressenVonDort()
+    {
+        var m = new MultiBrowser.MultiBrowser { Filename = "http://127.0.0.1:9/bild.png+1;http://127.0.0.1:9/clip.avi+1" };
+        string meldung = null;
+        var wache = new System.Windows.Forms.Timer { Interval = 50 };
+        wache.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { meldung = Editor.Feld<string>(f, "msgbox_text"); f.DialogResult = DialogResult.OK; } };
+        wache.Start();
+        using (wache)
+        using (Ui.Zeige(100, 100, m))
+        {
+            m.LoadFileName(Guid.NewGuid());
+            Assert.Null(meldung);
+            Assert.Empty(m.Controls.OfType<PictureBox>());
+            Assert.Single(m.Controls.OfType<WebBrowser>());
+            Assert.True(Ui.Warte(() => m.Controls.OfType<AxWMPLib.AxWindowsMediaPlayer>().Any()));
+            Assert.Equal("http://127.0.0.1:9/clip.avi", m.Controls.OfType<AxWMPLib.AxWindowsMediaPlayer>().Single().URL);
         }
     }
 
@@ -236,12 +282,41 @@ public class ControlsTests : IDisposable
     {
         string feed = Path.Combine(dir, "feed.xml");
         File.WriteAllText(feed, "<rss version=\"2.0\"><channel><title>Kanal</title><item><title>Alpha</title></item><item><title>Beta</title></item></channel></rss>");
-        var a = new TextAnimator.TextAnimation { Filename = new Uri(feed).AbsoluteUri, RssActivate = true, LoopTime = 20 };
+        // A feed that cannot be read is left out.
+        var a = new TextAnimator.TextAnimation { Filename = new Uri(Path.Combine(dir, "fehlt.xml")).AbsoluteUri + ";" + new Uri(feed).AbsoluteUri, RssActivate = true, RssRefresh = 30, LoopTime = 20 };
         Label l = a.Controls.OfType<Label>().Single();
         using (Ui.Zeige(231, 61, a))
         {
             a.LoadFileName = true;
             Assert.True(Ui.Warte(() => l.Text.Contains("Alpha +++ Beta")));
+            Assert.Equal(30, a.RssRefresh);
+        }
+    }
+
+    [Fact]
+    public void TextAnimationFolgtGroesseUndNeuemText()
+    {
+        var schreib = new TextAnimator.TextAnimation { Filename = "Hallo Welt Eins Zwei", Typewriter = true, LoopTime = 20, LongDelay = 50 };
+        var ticker = new TextAnimator.TextAnimation { Filename = "Hallo", Typewriter = false, LoopTime = 20 };
+        Label ls = schreib.Controls.OfType<Label>().Single(), lt = ticker.Controls.OfType<Label>().Single();
+        using (var f = Ui.Zeige(100, 61, schreib, ticker))
+        {
+            // "Hallo" fits, but not with the cursor after it: it is split, and nothing is lost.
+            schreib.Width = TextRenderer.MeasureText("Hallo", schreib.Font).Width + 1;
+            schreib.LoadFileName = true;
+            var gesehen = new System.Collections.Generic.HashSet<string>();
+            Assert.True(Ui.Warte(() => { gesehen.Add(ls.Text.TrimEnd('_')); return gesehen.Contains("Zwei"); }));
+            Assert.Contains("Hall", gesehen);
+            // Started again with no text while on a later line.
+            schreib.Filename = "";
+            schreib.LoadFileName = true;
+            Assert.True(Ui.Warte(() => ls.Text == "TextAnimator_"));
+            // The ticker keeps running when its control grows wider than the text it was laid out for.
+            ticker.LoadFileName = true;
+            f.Width = 2000;
+            ticker.Width = 1500;
+            string s0 = lt.Text;
+            Assert.True(Ui.Warte(() => lt.Text != s0 && lt.Text.Contains("Hallo")));
         }
     }
 
@@ -352,6 +427,45 @@ int ioctl(int fd, unsigned long req, ...) {
             try { r.Add((byte)p.ReadByte()); } catch (TimeoutException) { }
         }
         return r.ToArray();
+    }
+
+    [Fact]
+    public void LayoutViewOhneRootpfadLiestAusDemLayoutordner()
+    {
+        string lot = Path.Combine(Application.StartupPath, "layouts", "vorschau_" + Guid.NewGuid().ToString("N"));
+        File.WriteAllText(lot + ".lot", "<Controls><MaxX value=\"1024\" /><MaxY value=\"768\" /><Control type=\"Form\" BackColor=\"Blue\" BackgroundImage=\"\" /></Controls>");
+        try
+        {
+            var lv = new LayoutVorschau.LayoutView { Layoutfile = Path.GetFileName(lot) };
+            lv.LeseLayout();
+            Assert.Equal(1024, lv.Horizontal);
+        }
+        finally
+        {
+            File.Delete(lot + ".lot");
+        }
+    }
+
+    [Fact]
+    public void VlcPlayerBautSeineOptionenAusDenGesetztenWerten()
+    {
+        var v = new VLCPlayer.VLCPlayer1 { Vdev = "Kamera 1", Adev = "Mikrofon", Chroma = "YUY2", Channel = "5" };
+        Assert.Equal(new[] { ":dshow-vdev=Kamera 1", ":dshow-adev=Mikrofon", ":dshow-chroma=YUY2", ":dshow-tuner-channel=5" }, Editor.Feld<string[]>(v, "composite"));
+    }
+
+    [Fact]
+    public void DynTextLaesstDieDateiNachDemSchliessenLos()
+    {
+        SchreibeVar("Temp", "21 C");
+        var d = new DynText.DynText { Poolfolder = dir, Variablename = "Temp" };
+        var f = Ui.Zeige(200, 40, d);
+        d.Align = "Left";
+        SchreibeVar("Temp", "22 C");
+        Assert.True(Ui.Warte(() => d.Text == "22 C"));
+        f.Dispose();
+        SchreibeVar("Temp", "23 C");
+        Ui.Warte(() => false, 2000);
+        Assert.Equal("22 C", d.Filename);
     }
 
     [Fact]

@@ -85,6 +85,17 @@ public class TalraViaTests : IDisposable
     }
 
     [Fact]
+    public void KaputteVariablendateiHaeltDenServerNichtAuf()
+    {
+        Starte(true);
+        File.WriteAllText(Path.Combine(pool, "dynamic.var"), "<variables><variable name=");
+        Sende("Temp 21 C");
+        File.WriteAllText(Path.Combine(pool, "dynamic.var"), "<variables><variable name=\"Temp\" /></variables>");
+        Sende("Temp 22 C");
+        Assert.Equal(new[] { "Temp=22 C" }, Variablen());
+    }
+
+    [Fact]
     public void OhnePoolordnerLauschtEsNicht()
     {
         Starte(false);

@@ -13,6 +13,9 @@ namespace DynText
             if (disposing && components != null) {
                 components.Dispose();
             }
+            if (disposing) {
+                watcher.Dispose();
+            }
             base.Dispose(disposing);
         }
         #region Vom Designer generierter Code
@@ -111,6 +114,7 @@ namespace DynText
                 // Any .var file triggers a reread, but only dynamic.var is read.
                 watcher.Filter = "*.var";
                 watcher.NotifyFilter = NotifyFilters.Attributes | NotifyFilters.Size;
+                watcher.Changed -= new FileSystemEventHandler(Watcher_Changed);
                 watcher.Changed += new FileSystemEventHandler(Watcher_Changed);
                 watcher.EnableRaisingEvents = true;
             }

@@ -76,9 +76,11 @@ namespace LayoutVorschau
      private void LoadFolderInfos()
      {
        RegistryKey rk = Registry.CurrentUser;
-       RegistryKey launcherSubKey = rk.OpenSubKey(_subKeys);
-       if (launcherSubKey==null)
-          Registry.CurrentUser.CreateSubKey(_subKeys);
+       using (RegistryKey launcherSubKey = rk.OpenSubKey(_subKeys))
+       {
+         if (launcherSubKey==null)
+            Registry.CurrentUser.CreateSubKey(_subKeys).Close();
+       }
               
        // Registry.GetValue returns the default only when the key exists and the value is missing;
        // a missing key gives null.
@@ -154,7 +156,7 @@ namespace LayoutVorschau
      }
 
      bool isfile=false;
-     string rootpfad;
+     string rootpfad="";
      string layoutfile;
      int horizontal=0;
      int vertikal=0;
@@ -247,6 +249,7 @@ namespace LayoutVorschau
             if (node.Attributes["type"].Value=="DynText.DynText, DynText") {text="DynamicText";}
 
             e.Graphics.DrawString(text, this.Font, Brushes.Black, r, format);
+            format.Dispose();
 
           }// eines jeden Nodes in xmlControls
         }// if Count>0

@@ -61,8 +61,9 @@ namespace MultiBrowser
         public void LoadFileName()
         {
             // mehrere Filenames aufteilen
+        	zaehler=0;
         	SplitAdressen();
-        	string[] szeit = webAdresse[0].Trim().Split(delimtime);
+        	string[] szeit = TeileZeit(webAdresse[0]);
         	string zaheradresse = webAdresse[0].Trim();
         	if (szeit.Length >1)
         	{
@@ -76,8 +77,7 @@ namespace MultiBrowser
         	{
         		if (szeit.Length >1)
         		{
-        			// int.Parse throws on text that is not a number. The time is only read when
-        			// there are several entries.
+        			// The time is only read when there are several entries.
         			loopTime = int.Parse(szeit[szeit.Length - 1].ToString().Trim());
 
         		}
@@ -102,8 +102,9 @@ namespace MultiBrowser
         {
             // mehrere Filenames aufteilen
             guid = gid;
+        	zaehler=0;
         	SplitAdressen();
-        	string[] szeit = webAdresse[0].Trim().Split(delimtime);
+        	string[] szeit = TeileZeit(webAdresse[0]);
         	string zaheradresse = webAdresse[0].Trim();
         	if (szeit.Length >1)
         	{
@@ -136,7 +137,8 @@ namespace MultiBrowser
         	
         	
         	string tempfile = temp.ToLower();
-        	
+        	// A web or streaming address is shown from where it is; only local files are copied.
+        	bool webadresse = tempfile.IndexOf("://") > 0;
         	
         	// ist ein Videofile
         	if	(tempfile.LastIndexOf(".mpeg") >0 || tempfile.LastIndexOf(".avi") >0 
@@ -147,8 +149,15 @@ namespace MultiBrowser
         		 || tempfile.LastIndexOf(".mp2") >0 || tempfile.LastIndexOf(".mpv2") >0
         	     )
         	{
-        		ErzeugeTemp(temp);
-        		SpieleVideo(tempdateiname);
+        		if (webadresse)
+        		{
+        			LoescheTemp();
+        			SpieleVideo(temp);
+        		}
+        		else
+        		{
+        			SpieleVideo(ErzeugeTemp(temp));
+        		}
         		return;
         	}
         	// ist ein Webstream
@@ -160,10 +169,9 @@ namespace MultiBrowser
         	}
         	
         	// ist ein Bild
-        	if (tempfile.LastIndexOf(".jpg") >0 || tempfile.LastIndexOf(".png") >0 || tempfile.LastIndexOf(".gif") >0 || tempfile.LastIndexOf(".bmp") >0 )
+        	if (!webadresse && (tempfile.LastIndexOf(".jpg") >0 || tempfile.LastIndexOf(".png") >0 || tempfile.LastIndexOf(".gif") >0 || tempfile.LastIndexOf(".bmp") >0 ))
         	{
-        		ErzeugeTemp(temp);
-        		ZeigeBild(tempdateiname);
+        		ZeigeBild(ErzeugeTemp(temp));
         		return;
         	}
         	
@@ -172,9 +180,7 @@ namespace MultiBrowser
         	{
         		if (!tempfile.StartsWith("http"))
         		{
-	        		ErzeugeTemp(temp);
-	        		tempdateiname="file:///" + tempdateiname;
-	        		ZeigeWebBrowser(tempdateiname);
+	        		ZeigeWebBrowser("file:///" + ErzeugeTemp(temp));
         		}
         		else 
         		{
@@ -184,10 +190,9 @@ namespace MultiBrowser
         		return;
         	}
         	// ist eine PDF Datei
-        	if (tempfile.LastIndexOf(".pdf") >0)
+        	if (!webadresse && tempfile.LastIndexOf(".pdf") >0)
         	{
-        		ErzeugeTemp(temp);
-        		ZeigeWebBrowser(tempdateiname);
+        		ZeigeWebBrowser(ErzeugeTemp(temp));
         		return;
         	}
         	
@@ -203,8 +208,9 @@ namespace MultiBrowser
         /// <summary>
         /// Copies the file next to the original, with the Guid placed before the extension, e.g.
         /// "C:\v\clip.avi" -&gt; "C:\v\clip&lt;guid&gt;.avi". The previous copy is deleted first.
+        /// Returns the copy, or the original when the copy fails.
         /// </summary>
-        private void ErzeugeTemp(string value){
+        private string ErzeugeTemp(string value){
         	
         	LoescheTemp();
         	
@@ -215,11 +221,13 @@ namespace MultiBrowser
         	tempdateiname = dateivorn + guid.ToString() + dateihinten;
         	
         	try{
-        	// A failed copy is ignored, so the player is then handed a path that may not exist.
         	System.IO.File.Copy(value,tempdateiname);
         	}catch(Exception){
-        		// nothing
+        		// Without a copy the original is shown, and nothing is left to delete.
+        		tempdateiname=string.Empty;
+        		return value;
         	}
+        	return tempdateiname;
         }
         private void LoescheTemp(){
         	try
@@ -228,10 +236,6 @@ namespace MultiBrowser
 				// the previous copy without making a new one.
 				if (tempdateiname != "")
          		{
-					if (tempdateiname.StartsWith("file"))
-	        		{
-	        			tempdateiname = tempdateiname.Substring(8);
-	        		}
          			if (System.IO.File.Exists(tempdateiname))
          			{
          				System.IO.File.Delete(tempdateiname);
@@ -295,9 +299,11 @@ namespace MultiBrowser
             iplug.SizeMode = PictureBoxSizeMode.StretchImage;
             iplug.TabIndex = 0;
             iplug.TabStop = false;
-            // new Bitmap keeps the file open while the image is shown; LoescheTemp catches any
-            // failure to delete it.
-            iplug.Image = new Bitmap(bildpfad);
+            // new Bitmap keeps the file open while the image is shown; it is let go with the
+            // picture box, before LoescheTemp deletes the copy.
+            Bitmap bild = new Bitmap(bildpfad);
+            iplug.Image = bild;
+            iplug.Disposed += delegate { bild.Dispose(); };
             
     		panel1.Visible=false;
         	}catch (Exception ex)
@@ -339,6 +345,18 @@ namespace MultiBrowser
 			webAdresse = _filename.Split(delimiter);
 		}
 
+		// Only a number after the last '+' is a time, so "x+y.jpg" keeps its name.
+		private string[] TeileZeit(string eintrag)
+		{
+			string[] teile = eintrag.Trim().Split(delimtime);
+			int sekunden;
+			if (teile.Length > 1 && !int.TryParse(teile[teile.Length - 1].Trim(), out sekunden))
+			{
+				return new string[] { eintrag.Trim() };
+			}
+			return teile;
+		}
+
 
 		private void looptimer_Tick(object sender, System.EventArgs e)
 		{
@@ -351,7 +369,7 @@ namespace MultiBrowser
 				}
 				
 				
-				string[] szeit = webAdresse[zaehler].Trim().Split(delimtime);
+				string[] szeit = TeileZeit(webAdresse[zaehler]);
 				
 				string zaheradresse = webAdresse[zaehler].Trim();
 				
@@ -435,16 +453,16 @@ namespace MultiBrowser
 		protected override void Dispose (bool disposing)
 		{	
 			// Child controls are disposed before the temporary file is deleted, so the player or
-			// image has let go of it first.
-			BeendeMultiBrowser();
-			LoescheTemp();
+			// image has let go of it first; the finalizer leaves them alone.
 			if (disposing)
 			{
+				BeendeMultiBrowser();
 				if (components != null)
 				{
 					components.Dispose();
 				}				
 			}
+			LoescheTemp();
 			base.Dispose(disposing);
 		}
 		 

@@ -48,8 +48,8 @@ namespace MultiPicture
         }
 		
         /// <summary>
-        /// Filename and Stretch must be set first. Here a missing file or non-numeric seconds
-        /// throws, unlike in the tick handler.
+        /// Filename and Stretch must be set first. Here a missing file throws, unlike in the
+        /// tick handler.
         /// </summary>
         public void LoadFileName()
         {
@@ -59,8 +59,9 @@ namespace MultiPicture
                 this.SizeMode = PictureBoxSizeMode.Zoom;
 
             this.SplitAdressen();
+            this.zaehler = 0;
 			
-            string[] timearray = pictures[0].Trim().Split(delimtime);
+            string[] timearray = TeileZeit(pictures[0]);
             string firstFile = pictures[0].Trim();
             if (timearray.Length > 1) {
                 // Cuts the suffix at the last '+', e.g. "a.jpg+3" gives "a.jpg" and seconds 3, so
@@ -69,11 +70,11 @@ namespace MultiPicture
             }
 					
             if (pictures.Length < 2) {
-                Image = Image.FromFile(firstFile);
+                ZeigeBild(firstFile);
                 return;
             }
             else if (pictures.Length > 1) {
-                Image = Image.FromFile(firstFile);
+                ZeigeBild(firstFile);
                 if (timearray.Length > 1) {
                     this.loopTime = int.Parse(timearray[timearray.Length - 1].ToString().Trim());
                 }
@@ -92,18 +93,37 @@ namespace MultiPicture
             this.pictures = this.filename.Split(delimiter); 
         }
 
+        // Only a number after the last '+' is a time, so "x+y.jpg" keeps its name.
+        private string[] TeileZeit(string eintrag)
+        {
+            string[] teile = eintrag.Trim().Split(delimtime);
+            int sekunden;
+            if (teile.Length > 1 && !int.TryParse(teile[teile.Length - 1].Trim(), out sekunden)) {
+                return new string[] { eintrag.Trim() };
+            }
+            return teile;
+        }
+
+        // The previous picture is disposed, which also lets go of its file.
+        private void ZeigeBild(string datei)
+        {
+            Image alt = Image;
+            Image = Image.FromFile(datei);
+            if (alt != null) alt.Dispose();
+        }
+
         private void looptimer_Tick(object sender, System.EventArgs e)
         {
             try
             {
                 // Wraps back to the first entry after the last one.
                 if (this.zaehler == this.pictures.Length) this.zaehler = 0;
-                string[] timearray = pictures[this.zaehler].Trim().Split(delimtime);
+                string[] timearray = TeileZeit(pictures[this.zaehler]);
                 string File = pictures[this.zaehler].Trim();
                 if (timearray.Length > 1) {
                     File = File.Substring(0,File.LastIndexOf('+'));
                 }
-                Image = Image.FromFile(File);
+                ZeigeBild(File);
 			
                 // Only an entry with "+seconds" changes the interval; otherwise the previous one
                 // is kept.
@@ -132,6 +152,10 @@ namespace MultiPicture
                 if(components != null)
                 {
                     components.Dispose();
+                }
+                if(Image != null)
+                {
+                    Image.Dispose();
                 }
             }
             base.Dispose( disposing );

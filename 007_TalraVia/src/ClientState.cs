@@ -12,6 +12,7 @@ namespace TalraVia {
         public TcpClient Client;
         public NetworkStream NetStream;
         public StringBuilder Message = new StringBuilder();
+        public Decoder Decoder = Encoding.UTF8.GetDecoder();
         public ManualResetEvent Waiter = new ManualResetEvent(false);
 
         public ClientState(NetworkStream netStream, TcpClient client) {

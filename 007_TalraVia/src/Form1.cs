@@ -118,6 +118,7 @@ namespace TalraVia {
                 }
                 catch (Exception) {
                 }
+                clientSocket.Close();
             }
         }
 
@@ -140,7 +141,10 @@ namespace TalraVia {
             int n = -1;
             try {
                 n = networkStream.EndRead(ar);
-                cs.Message.Append(Encoding.UTF8.GetChars(cs.Buffer, 0, n));
+                // The decoder keeps a character that is split between two reads.
+                char[] zeichen = new char[cs.Decoder.GetCharCount(cs.Buffer, 0, n)];
+                cs.Decoder.GetChars(cs.Buffer, 0, n, zeichen, 0);
+                cs.Message.Append(zeichen);
 
                 if (n != 0) {
                     networkStream.BeginRead(cs.Buffer, 0, (int)cs.Buffer.Length, new AsyncCallback(readCallback), (object)cs);
@@ -165,23 +169,45 @@ namespace TalraVia {
             }
 
 
-            if (File.Exists(Path.Combine(poolfolder, "dynamic.var"))) {
-                XmlDocument variablefile = new XmlDocument();
-                variablefile.XmlResolver = null;
-                variablefile.Load(Path.Combine(poolfolder, "dynamic.var"));
-                XmlNode root = variablefile.DocumentElement;
-                XmlNode variable = null;
-                foreach (XmlNode candidate in root.SelectNodes("//variable")) {
-                    XmlAttribute nameAttribute = candidate.Attributes["name"];
-                    if (nameAttribute != null && nameAttribute.Value == variablename) {
-                        variable = candidate;
-                        break;
+            // Whatever goes wrong with the file, the waiting Empfangen is let go.
+            try {
+                if (File.Exists(Path.Combine(poolfolder, "dynamic.var"))) {
+                    XmlDocument variablefile = new XmlDocument();
+                    variablefile.XmlResolver = null;
+                    variablefile.Load(Path.Combine(poolfolder, "dynamic.var"));
+                    XmlNode root = variablefile.DocumentElement;
+                    XmlNode variable = null;
+                    foreach (XmlNode candidate in root.SelectNodes("//variable")) {
+                        XmlAttribute nameAttribute = candidate.Attributes["name"];
+                        if (nameAttribute != null && nameAttribute.Value == variablename) {
+                            variable = candidate;
+                            break;
+                        }
                     }
-                }
-                if (variable != null) {
-                    variable.Attributes["text"].Value = variablecontent;
+                    if (variable != null) {
+                        ((XmlElement)variable).SetAttribute("text", variablecontent);
+                    }
+                    else {
+                        XmlNode xmlVariable = variablefile.CreateElement("variable");
+                        XmlAttribute xmlAttribute = variablefile.CreateAttribute("name");
+                        xmlAttribute.Value = variablename;
+                        XmlAttribute xmlAttribute2 = variablefile.CreateAttribute("text");
+                        xmlAttribute2.Value = variablecontent;
+
+                        xmlVariable.Attributes.Append(xmlAttribute);
+                        xmlVariable.Attributes.Append(xmlAttribute2);
+                        root.AppendChild(xmlVariable);
+                    }
+                    variablefile.Save(Path.Combine(poolfolder, "dynamic.var"));
                 }
                 else {
+                    XmlDocument variablefile = new XmlDocument();
+                    XmlNode xmlNode = variablefile.CreateXmlDeclaration("1.0", "UTF-8", null);
+                    variablefile.AppendChild(xmlNode);
+
+                    XmlNode xmlVariables = variablefile.CreateElement("variables");
+                    variablefile.AppendChild(xmlVariables);
+
                     XmlNode xmlVariable = variablefile.CreateElement("variable");
                     XmlAttribute xmlAttribute = variablefile.CreateAttribute("name");
                     xmlAttribute.Value = variablename;
@@ -190,29 +216,12 @@ namespace TalraVia {
 
                     xmlVariable.Attributes.Append(xmlAttribute);
                     xmlVariable.Attributes.Append(xmlAttribute2);
-                    root.AppendChild(xmlVariable);
+                    xmlVariables.AppendChild(xmlVariable);
+
+                    variablefile.Save(Path.Combine(poolfolder, "dynamic.var"));
                 }
-                variablefile.Save(Path.Combine(poolfolder, "dynamic.var"));
             }
-            else {
-                XmlDocument variablefile = new XmlDocument();
-                XmlNode xmlNode = variablefile.CreateXmlDeclaration("1.0", "UTF-8", null);
-                variablefile.AppendChild(xmlNode);
-
-                XmlNode xmlVariables = variablefile.CreateElement("variables");
-                variablefile.AppendChild(xmlVariables);
-
-                XmlNode xmlVariable = variablefile.CreateElement("variable");
-                XmlAttribute xmlAttribute = variablefile.CreateAttribute("name");
-                xmlAttribute.Value = variablename;
-                XmlAttribute xmlAttribute2 = variablefile.CreateAttribute("text");
-                xmlAttribute2.Value = variablecontent;
-
-                xmlVariable.Attributes.Append(xmlAttribute);
-                xmlVariable.Attributes.Append(xmlAttribute2);
-                xmlVariables.AppendChild(xmlVariable);
-
-                variablefile.Save(Path.Combine(poolfolder, "dynamic.var"));
+            catch (Exception) {
             }
 
             cs.Waiter.Set();

@@ -223,9 +223,8 @@ namespace Serial
             {
                 if (this.stopbits.Trim() == "None")
                 {
-                    // StopBits.None is rejected by SerialPort with an exception that is not caught
-                    // here.
-                    port.StopBits = StopBits.None;
+                    // SerialPort rejects StopBits.None, so the port keeps one stop bit.
+                    port.StopBits = StopBits.One;
                 }
                 else if (this.stopbits.Trim() == "One")
                 {

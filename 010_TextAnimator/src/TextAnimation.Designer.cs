@@ -73,7 +73,7 @@ namespace TextAnimator
 
 		public int RssRefresh
 		{
-			get {	return rssRefresh;	}
+			get {	return rssRefresh/60000;	}
 			set {	rssRefresh=value*60000;	}
 		}
 		
@@ -193,7 +193,7 @@ namespace TextAnimator
 							int k=0;
 							while(ok)
 							{
-								if(TextRenderer.MeasureText(textlines[i].Substring(0,k+1),Font).Width < label1.ClientRectangle.Width)
+								if(k<textlines[i].Length && TextRenderer.MeasureText(textlines[i].Substring(0,k+1),Font).Width < label1.ClientRectangle.Width)
 								{
 									
 									k++;
@@ -203,8 +203,11 @@ namespace TextAnimator
 									ok=false;
 								}
 							}
-							zeile=textlines[i].Substring(0,k-1);
-							textlines[i]=" ";
+							// One character less leaves room for the cursor; at least one goes on the
+							// line, and the rest of the word starts the next one.
+							k=Math.Max(k-1,1);
+							zeile=textlines[i].Substring(0,k)+" ";
+							textlines[i]=textlines[i].Substring(k);
 						}
 						zeilen.Add(zeile.Substring(0,zeile.Length-1));
 						zeile=textlines[i]+" ";
@@ -226,6 +229,7 @@ namespace TextAnimator
 			else
 			{
 				lines=new string[]{"TextAnimator"};
+				curpos=new Point(-1,0);
 			}
 			
 		}
@@ -243,7 +247,7 @@ namespace TextAnimator
 			string feld=string.Empty;
 			while(ok)
 			{
-				if(TextRenderer.MeasureText((feld+sb[z].ToString()+"."),Font).Width < label1.Width)
+				if(z<sb.Length && TextRenderer.MeasureText((feld+sb[z].ToString()+"."),Font).Width < label1.Width)
 				{
 					feld=feld+sb[z];
 					z++;
@@ -304,21 +308,40 @@ namespace TextAnimator
 				{
 					for(int i=0;i<urls.Length;i++)
 					{
-						rssReader=new XmlTextReader(urls[i].Trim());
-						rssReader.DtdProcessing=DtdProcessing.Ignore;
-						rssDoc=new XmlDocument();
-						rssDoc.Load(rssReader);
-						XmlNode root=rssDoc.DocumentElement;
-						XmlNodeList titles=root.SelectNodes("//title");
-						foreach(XmlNode node in titles)
+						// A feed that fails is left out; the titles of the others stay.
+						try
 						{
-							textfeld=textfeld+node.InnerText+" +++ ";
-							textfeld=textfeld.Replace(Environment.NewLine," ");
-							
+							rssReader=new XmlTextReader(urls[i].Trim());
+							rssReader.DtdProcessing=DtdProcessing.Ignore;
+							rssDoc=new XmlDocument();
+							rssDoc.Load(rssReader);
+							XmlNode root=rssDoc.DocumentElement;
+							XmlNodeList titles=root.SelectNodes("//title");
+							foreach(XmlNode node in titles)
+							{
+								textfeld=textfeld+node.InnerText+" +++ ";
+								textfeld=textfeld.Replace(Environment.NewLine," ");
+								
+							}
+						}
+						catch
+						{
+						}
+						finally
+						{
+							if(rssReader!=null)
+							{
+								rssReader.Close();
+							}
 						}
 						rssReader =null;
 						rssDoc=null;
 					}
+				}
+				// Without any title the addresses themselves are shown.
+				if(textfeld==" +++ ")
+				{
+					textfeld=filename;
 				}
 			}
 			catch

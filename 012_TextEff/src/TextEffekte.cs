@@ -199,6 +199,7 @@ namespace TextEff
 					m = g.MeasureString(lines[0], this.Font);
 					g.DrawString(lines[0], this.Font, brush, tempWidth, ((this.Height - m.Height) / 2));
 				}
+				brush.Dispose();
 			}
 		}
 
@@ -264,6 +265,7 @@ namespace TextEff
 			{
 				if( components != null )
 					components.Dispose();
+				g.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -40,9 +40,15 @@ namespace VLCPlayer
         public VLCPlayer1()
         {
             InitializeComponent();
-            // The four strings are built once, here, from the field values at construction time,
-            // which are all empty, so each holds only its option prefix such as ":dshow-vdev=".
-            // Setting Vdev, Adev, Chroma or Channel afterwards does not change them.
+            BaueOptionen();
+        }
+
+        /// <summary>
+        /// Builds the four strings from the current values; Vdev, Adev, Chroma and Channel
+        /// call it again when they are set.
+        /// </summary>
+        private void BaueOptionen()
+        {
             composite[0] = ":dshow-vdev=" + vdev.Trim();
             composite[1] = ":dshow-adev=" + adev.Trim();
             composite[2] = ":dshow-chroma=" + chroma.Trim();
@@ -55,8 +61,7 @@ namespace VLCPlayer
         public string Vdev
         {
             get { return vdev; }
-            // Any value, including null, is stored as given; nothing here trims or checks it.
-            set { vdev = value; }
+            set { vdev = value; BaueOptionen(); }
         }
 
         /// <summary>
@@ -65,7 +70,7 @@ namespace VLCPlayer
         public string Adev 
         {
             get { return adev; }
-            set { adev = value; }
+            set { adev = value; BaueOptionen(); }
         }
 
         /// <summary>
@@ -74,7 +79,7 @@ namespace VLCPlayer
         public string Chroma 
         {
             get { return chroma; }
-            set { chroma = value; }
+            set { chroma = value; BaueOptionen(); }
         }
 
         /// <summary>
@@ -83,7 +88,7 @@ namespace VLCPlayer
         public string Channel
         {
             get { return channel; }
-            set { channel = value; }
+            set { channel = value; BaueOptionen(); }
         }
         /// <summary>
         /// Loads the file name; currently does nothing.
