@@ -185,7 +185,7 @@ public class SpielerTests
             {
                 if (meldung != null) Editor.Antworte(DialogResult.OK, meldung);
                 Editor.Klick(w, "btnTransfer");
-                if (!Ui.Warte(() => label1.Text == "The transfer was completed.")) break;
+                if (!Ui.Warte(() => Editor.Feld<Control>(w, "btnTransfer").Enabled)) break;
             }
             status = Editor.Feld<ListBox>(w, "lbxStatus").Items.Cast<object>().Select(o => o.ToString()).ToArray();
             w.Close();

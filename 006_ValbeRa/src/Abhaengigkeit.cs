@@ -407,6 +407,7 @@ namespace ValbeRa
         private void btnOK_Click(object sender, EventArgs e)
         {
             XmlDocument xmlDocument;
+            bool fehler = false;
             foreach (ListViewItem item in listView1.Items)
             {
                 xmlDocument = new XmlDocument();
@@ -478,9 +479,8 @@ namespace ValbeRa
                                     if (xmlNode.Attributes["Layout"].Value.StartsWith(folder + @"\"))
                                     {
                                         string s = xmlNode.Attributes["Layout"].Value;
-                                        // Replace swaps every occurrence of "folder\" in the
-                                        // value, not only the leading one.
-                                        s = s.Replace(folder + @"\", renname + @"\");
+                                        // Only the leading "folder\" is swapped.
+                                        s = renname + @"\" + s.Substring(folder.Length + 1);
                                         xmlNode.Attributes["Layout"].Value = s;
                                     }
                                 }
@@ -501,7 +501,7 @@ namespace ValbeRa
                                     if (xmlNode.Attributes["name"].Value.StartsWith(folder + @"\"))
                                     {
                                         string s = xmlNode.Attributes["name"].Value;
-                                        s = s.Replace(folder + @"\", renname + @"\");
+                                        s = renname + @"\" + s.Substring(folder.Length + 1);
                                         xmlNode.Attributes["name"].Value = s;
                                     }
                                 }
@@ -522,13 +522,13 @@ namespace ValbeRa
                 catch (Exception x)
                 {
                     // A failure is reported per file, and the loop continues with the remaining
-                    // files.
+                    // files; the dialog then ends with Cancel, so the caller leaves the file alone.
                     MessageBox.Show(x.Message);
-                    DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                    fehler = true;
                 }
 
             }
-            DialogResult = System.Windows.Forms.DialogResult.OK;
+            DialogResult = fehler ? System.Windows.Forms.DialogResult.Cancel : System.Windows.Forms.DialogResult.OK;
         }
     }
 }

@@ -22,12 +22,13 @@ namespace ValbeRa
 
     /// <summary>
     /// The content of a slide archive (.lsf/.asave, a zip of SlideFolder): the head files
-    /// (named HeadFileName), the other non-image files and the archive's path.
+    /// (named HeadFileName), the other non-image files, the images and the archive's path.
     /// </summary>
     public class CSlide
     {
         public CSlideHead[] cHead;
         public Dictionary<string, byte[]> CSlideData;
+        public Dictionary<string, Image> haImg;
         public string HeadFullFileName;
     }
 
@@ -107,6 +108,7 @@ namespace ValbeRa
                 Directory.Delete(folder, true);
             }
             slide.cHead = cHead = heads.ToArray();
+            slide.haImg = haImg;
         }
 
         /// <summary>

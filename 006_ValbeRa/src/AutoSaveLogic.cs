@@ -52,8 +52,9 @@ namespace ValbeRa
                 foreach (ASaveStructData tmpData in MainForm.asaveData)
                 {
                     CSlide tmpSlide = new CSlide();
-                    slide = new CSlide();
                     folderName = tmpData.folder_FName;
+                    // The open document of this file from the passed list, or an empty one.
+                    slide = cSlide.Find(s => s.HeadFullFileName == folderName) ?? new CSlide();
 
                     //Nur einmal je Datei ausführen falls 2x geöffnet 
                     CSlideHead[] cHead;
@@ -66,8 +67,8 @@ namespace ValbeRa
 
                     if (folderName == slide.HeadFullFileName)
                     {
-                        // The same haImg dictionary is passed for both sides of the comparison.
-                        var result = slideLogic.CompareSlide(slide.cHead, slide.CSlideData, haImg, 
+                        // The open document's images are compared with the saved file's.
+                        var result = slideLogic.CompareSlide(slide.cHead, slide.CSlideData, slide.haImg, 
                                                 tmpSlide.cHead, tmpSlide.CSlideData, haImg);
                         // A backup is written only when the comparison reports differentHash.
                         if (result ==  SlideLogic.CompareResult.differentHash)
@@ -80,7 +81,7 @@ namespace ValbeRa
                     }
                     else
                     {
-                        var result = slideLogic.CompareSlide(slide.cHead, slide.CSlideData, haImg,
+                        var result = slideLogic.CompareSlide(slide.cHead, slide.CSlideData, slide.haImg,
                                                 tmpSlide.cHead, tmpSlide.CSlideData, haImg);
                         if (result == SlideLogic.CompareResult.differentHash)
                         {
@@ -88,11 +89,14 @@ namespace ValbeRa
                                 out string folder_FName, out string slideFolder, out string currentHeadLSFName);
                         }
                     }
+                    foreach (Image img in haImg.Values)
+                        img.Dispose();
                 }
 
 
                 //Nach erfolgreichem AutoSave die Struktur wieder initialisieren
                 MainForm.asaveData.Clear();
+                MainForm.lastASave = DateTime.Now;  // Aktuelle Zeit referenzieren
             }
             catch (Exception ex)
             {
@@ -150,10 +154,6 @@ namespace ValbeRa
                 DateTime dTime = DateTime.Now;
 
                 MainForm.asaveData.Add(new ASaveStructData(folder_FName, sSlideFolderTmp, sHeadFileNameTmp, dTime));
-
-                // Unlike the public overload, this one also restarts the reference time used by
-                // SetTime.
-                MainForm.lastASave = DateTime.Now;  // Aktuelle Zeit referenzieren
             }
             catch (Exception ex)
             {
@@ -172,7 +172,7 @@ namespace ValbeRa
             // Stoe die Pfadnamen zu den Dateien zur Verarbeitung
             try
             {
-                // The cSlide argument is not used, and lastASave is left unchanged.
+                // The cSlide argument is not used.
                 MainForm.asaveData.Clear();
                 string folder_FName = lsfFName;
                 string sSlideFolderTmp = SlideFolder;

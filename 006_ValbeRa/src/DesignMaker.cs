@@ -96,6 +96,8 @@ namespace ValbeRa
 
 		private string backImage = string.Empty;
 
+		private string fehlerBild = string.Empty;
+
 		private Rectangle _canvas;
 
 		private Point punkt1 = Point.Empty;
@@ -532,6 +534,10 @@ namespace ValbeRa
 			XmlNode xmlNode3 = documentElement.SelectSingleNode("//MaxY");
 			if (xmlNode2 != null && xmlNode3 != null)
 			{
+				// The canvas takes the layout's own resolution, also when the list does not hold it.
+				screenMaxX = int.Parse(xmlNode2.Attributes["value"].Value);
+				screenMaxY = int.Parse(xmlNode3.Attributes["value"].Value);
+				CanvasGroesse();
 				if (resList.Count <= 0)
 				{
 					return;
@@ -619,6 +625,7 @@ namespace ValbeRa
 			Region region = new Region(_canvas);
 			region.Intersect(e.Graphics.Clip);
 			e.Graphics.Clip = region;
+			region.Dispose();
 			if (doc != null)
 			{
 				XmlNode documentElement = doc.DocumentElement;
@@ -633,12 +640,19 @@ namespace ValbeRa
 					try
 					{
 						string filename = Path.Combine(apppoolfolder, backImage);
-						Bitmap image = new Bitmap(filename);
-						e.Graphics.DrawImage(image, _canvas);
+						using (Bitmap image = new Bitmap(filename))
+						{
+							e.Graphics.DrawImage(image, _canvas);
+						}
 					}
 					catch (Exception ex)
 					{
-						MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						// The message shows once for an image, not again on the repaint it causes.
+						if (fehlerBild != backImage)
+						{
+							fehlerBild = backImage;
+							MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
 					}
 				}
 				if (xmlNodeList.Count > 0)
@@ -938,6 +952,7 @@ namespace ValbeRa
 					catch (Exception ex)
 					{
 						MessageBox.Show(ex.Message.ToString(), "WARNING");
+						return;
 					}
 				}
 				backImage = Path.GetFileName(openFileBgImage.FileName);
@@ -948,7 +963,14 @@ namespace ValbeRa
 
 		private void ckbViewImage_CheckedChanged(object sender, EventArgs e)
 		{
+			// Only a toggle that changes the document marks it changed, not the one while loading.
+			XmlElement xmlElement = (XmlElement)doc.DocumentElement.SelectSingleNode("child::Control[@type='Form']");
+			string vorher = xmlElement.GetAttribute("BackgroundImage");
 			SchreibeBackImageAttribute();
+			if (xmlElement.GetAttribute("BackgroundImage") != vorher)
+			{
+				IsChangedStatus(isChanged: true);
+			}
 		}
 
 		private void SchreibeBackImageAttribute()
@@ -1089,6 +1111,7 @@ namespace ValbeRa
 				IsChangedStatus(isChanged: true);
 				Invalidate();
 			}
+			objekte.Dispose();
 		}
 
 		private void upToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1177,12 +1200,13 @@ namespace ValbeRa
 			if (doc != null)
 			{
 				XmlNode documentElement = doc.DocumentElement;
-				XmlNode xmlNode = documentElement.SelectSingleNode("//MaxX");
-				XmlNode xmlNode2 = documentElement.SelectSingleNode("//MaxY");
+				// A layout without MaxX and MaxY gets them here.
+				XmlNode xmlNode = documentElement.SelectSingleNode("//MaxX") ?? documentElement.PrependChild(doc.CreateElement("MaxX"));
+				XmlNode xmlNode2 = documentElement.SelectSingleNode("//MaxY") ?? documentElement.InsertAfter(doc.CreateElement("MaxY"), xmlNode);
 				// The chosen resolution is written into MaxX and MaxY, and the canvas is rescaled
 				// to it. Existing control coordinates are not changed.
-				xmlNode.Attributes["value"].Value = resList[comboBox1.SelectedIndex].GetMaxX().ToString();
-				xmlNode2.Attributes["value"].Value = resList[comboBox1.SelectedIndex].GetMaxY().ToString();
+				((XmlElement)xmlNode).SetAttribute("value", resList[comboBox1.SelectedIndex].GetMaxX().ToString());
+				((XmlElement)xmlNode2).SetAttribute("value", resList[comboBox1.SelectedIndex].GetMaxY().ToString());
 				screenMaxX = resList[comboBox1.SelectedIndex].GetMaxX();
 				screenMaxY = resList[comboBox1.SelectedIndex].GetMaxY();
 				CanvasGroesse();

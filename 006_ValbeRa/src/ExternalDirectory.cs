@@ -149,6 +149,9 @@ namespace ValbeRa
 			}
 			catch (Exception ex)
 			{
+				// A broken entry ends the scan; both lists draw again.
+				this.lbxLayouts.EndUpdate();
+				this.lbxContent.EndUpdate();
 				MessageBox.Show(ex.Message);
 			}
 		}
@@ -304,7 +307,7 @@ namespace ValbeRa
 			ueListe.Add(new UebertragungsListen("projects\\" + this.sourceproject.Trim(), "playliste.projekt"));
 		}
 
-		// Runs on the worker's thread, so the status text is set through the form's Invoke.
+		// Runs on the worker's thread, so the status text and messages go through the form's Invoke.
 		private void worker_DoWork(object sender, DoWorkEventArgs e)
 		{
 			int anzDateien = 0;
@@ -329,10 +332,10 @@ namespace ValbeRa
 							DateTime nd = fo.LastWriteTime;
 							TimeSpan dt = nd - od;
 							// A copy is skipped only when the target has the same length and its
-							// write time is at most 20 seconds after the source. A target more
-							// than 20 seconds newer is copied again, and so is one whose length
-							// differs.
-							bool zt = dt.TotalSeconds <= 20;
+							// write time is at most 20 seconds away from the source's. A target
+							// more than 20 seconds newer or older is copied again, and so is one
+							// whose length differs.
+							bool zt = Math.Abs(dt.TotalSeconds) <= 20;
 							if (nl == ol)
 							{
 								if (zt)
@@ -376,7 +379,7 @@ namespace ValbeRa
 				}
 				catch (Exception ex)
 				{
-					MessageBox.Show(ex.Message);
+					this.Invoke(new MethodInvoker(delegate { MessageBox.Show(ex.Message); }));
 				}
 			}
 		}

@@ -26,6 +26,7 @@ namespace ValbeRa
                     FontConverter conv = new FontConverter();
                     Font myFont = conv.ConvertFromString(null, ci, attribut) as Font;
                     retstr = conv.ConvertToInvariantString(myFont);
+                    myFont.Dispose();
                 }
                 catch { }
             }
@@ -87,6 +88,7 @@ namespace ValbeRa
                     FontConverter conv = new FontConverter();
                     Font myFont = conv.ConvertFromString(null, ci, attribut) as Font;
                     retstr = conv.ConvertToInvariantString(myFont);
+                    myFont.Dispose();
                 }
                 catch
                 {

@@ -25,7 +25,7 @@ public partial class MainForm : KryptonForm, IMessageFilter
 		this.kHeaderGroupCalendar.ValuesSecondary.Heading = resources.GetString("kHeaderGroupCalendar.ValuesSecondary.Heading");
 		this.kHeaderGroupCalendar.ValuesSecondary.Image = null;
 		this.kryptonManager.GlobalPalette = this.kryptonPalette2;
-		this.kryptonManager.GlobalPaletteMode = PaletteModeManager.Office2010Blue;
+		this.kryptonManager.GlobalPaletteMode = PaletteModeManager.Custom;
 		this.kryptonPalette2.BasePaletteMode = PaletteMode.Office2007Silver;
 		this.kryptonPalette2.GridStyles.GridCommon.StateCommon.BackStyle = PaletteBackStyle.ControlForm;
 		this.kryptonPalette2.GridStyles.GridCustom1.StateCommon.BackStyle = PaletteBackStyle.ControlForm;

@@ -24,9 +24,8 @@ namespace ValbeRa
         public NewEvent()
         {
             this.InitializeComponent();
-            // Default prefix for layout names. A caller may replace it through Applayoutfolder
-            // before the dialog loads.
-            this.applayoutfolder = System.IO.Path.Combine(Application.StartupPath, "layouts");
+            // Layout names are relative to the layouts folder; a caller sets the subfolder they
+            // are in through Applayoutfolder before the dialog loads.
         }
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -437,31 +436,35 @@ namespace ValbeRa
         {
             if (this.comboBox1.Text.Trim() != "")
             {
-                DesignMaker maker = new DesignMaker();
-                maker.Rootfolder = this.rootfolder;
-                // Opens the layout by the combo text plus .lot. That text includes any
-                // applayoutfolder prefix from LadeLayouts.
-                maker.Filename = this.selectedLayout + ".lot";
-                maker.LoadXMLFile();
-                maker.ShowDialog();
+                using (DesignMaker maker = new DesignMaker())
+                {
+                    maker.Rootfolder = this.rootfolder;
+                    // Opens the layout by the combo text plus .lot. That text includes any
+                    // applayoutfolder prefix from LadeLayouts.
+                    maker.Filename = this.selectedLayout + ".lot";
+                    maker.LoadXMLFile();
+                    maker.ShowDialog();
+                }
             }
         }
 
         private void kryptonButton2_Click(object sender, EventArgs e)
         {
-            DesignMaker maker = new DesignMaker();
-            maker.Rootfolder = this.rootfolder;
-            maker.Filename = "";
-            maker.LoadXMLFile();
-            if (maker.ShowDialog() == DialogResult.OK)
+            using (DesignMaker maker = new DesignMaker())
             {
-                // Strips the extension from the designer's file name. The name must contain a dot,
-                // otherwise LastIndexOf returns -1 and Substring throws.
-                this.selectedLayout = maker.Filename.Substring(0, maker.Filename.LastIndexOf("."));
-                this.LadeLayouts();
-                if (this.selectedLayout != "")
+                maker.Rootfolder = this.rootfolder;
+                maker.Filename = "";
+                maker.LoadXMLFile();
+                if (maker.ShowDialog() == DialogResult.OK)
                 {
-                    this.comboBox1.Text = this.selectedLayout;
+                    // Strips the extension from the designer's file name. The name must contain a dot,
+                    // otherwise LastIndexOf returns -1 and Substring throws.
+                    this.selectedLayout = maker.Filename.Substring(0, maker.Filename.LastIndexOf("."));
+                    this.LadeLayouts();
+                    if (this.selectedLayout != "")
+                    {
+                        this.comboBox1.Text = this.selectedLayout;
+                    }
                 }
             }
         }

@@ -273,7 +273,9 @@ namespace ValbeRa
             }
             catch (Exception exception)
             {
+                // The boxes keep their defaults when the file cannot be read.
                 MessageBox.Show(exception.Message);
+                return;
             }
             XmlNode documentElement = document.DocumentElement;
             XmlNode node6 = documentElement.SelectSingleNode("child::RS232");
@@ -437,10 +439,11 @@ namespace ValbeRa
             {
                 newChild.Attributes["Com"].Value = "COM1";
             }
-            newChild.Attributes["BaudRate"].Value = this.cmbBaudSelect.SelectedItem.ToString();
-            newChild.Attributes["DataBits"].Value = this.cmbDataSelect.SelectedItem.ToString();
-            newChild.Attributes["Parity"].Value = this.cmbParitySelect.SelectedItem.ToString();
-            newChild.Attributes["StopBits"].Value = this.cmbStopSelect.SelectedItem.ToString();
+            // What the boxes show is saved, typed text too; an empty box keeps the stored value.
+            if (this.cmbBaudSelect.Text != "") newChild.Attributes["BaudRate"].Value = this.cmbBaudSelect.Text;
+            if (this.cmbDataSelect.Text != "") newChild.Attributes["DataBits"].Value = this.cmbDataSelect.Text;
+            if (this.cmbParitySelect.Text != "") newChild.Attributes["Parity"].Value = this.cmbParitySelect.Text;
+            if (this.cmbStopSelect.Text != "") newChild.Attributes["StopBits"].Value = this.cmbStopSelect.Text;
 
             string value = string.Empty;
             string name = string.Empty;

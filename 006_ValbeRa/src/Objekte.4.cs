@@ -391,7 +391,7 @@ namespace ValbeRa
 				{
 					rueckgabe = textBoxFlashUrl.Text.Trim();
 				}
-				else
+				else if(lblFlashFile.Text.Trim() != "")
 				{
 					rueckgabe = "|StartupPath|\\" + lblFlashFile.Text.Trim();
 				}
@@ -542,6 +542,7 @@ namespace ValbeRa
 						{
 							Microsoft.DirectX.AudioVideoPlayback.Video videofile =  Microsoft.DirectX.AudioVideoPlayback.Video.FromFile(openFileDialog1.FileName.Trim());
 							testtime = (int)Math.Round(videofile.Duration);
+							videofile.Dispose();
 						}
 						catch(Exception)
 						{
@@ -550,7 +551,7 @@ namespace ValbeRa
 					}
 				}
 				// File kopieren
-				if(pfad!=apppollfolder && !pfad.StartsWith(apppollfolder))
+				if(pfad!=apppollfolder && !pfad.StartsWith(apppollfolder + Path.DirectorySeparatorChar))
 				{
 					btnCancel.Enabled=false;
 					btnOK.Enabled=false;
@@ -595,6 +596,11 @@ namespace ValbeRa
 		}
 		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			// A copy that failed is reported, so the file is not taken for one in the pool.
+			if(e.Error != null)
+			{
+				MessageBox.Show(e.Error.Message,"WARNING");
+			}
 			btnCancel.Enabled=true;
 			btnOK.Enabled=true;
 			kryptonNavigator1.Enabled=true;
@@ -614,7 +620,7 @@ namespace ValbeRa
 		private void btnImageOpen_Click(object sender, System.EventArgs e)
 		{
 			nodeFile = FileOpen("Image Files |*.jpg;*.bmp;*.png");
-			if(nodeFile.StartsWith(apppollfolder))
+			if(nodeFile.StartsWith(apppollfolder + Path.DirectorySeparatorChar))
 			{
 				nodeFile = nodeFile.Substring(apppollfolder.Length+1,nodeFile.Length-apppollfolder.Length-1);
 			}
@@ -705,7 +711,7 @@ namespace ValbeRa
 		private void btnVideoOpen_Click(object sender, System.EventArgs e)
 		{
             nodeFile = FileOpen("Media Files |*.mpeg;*.mpg;*.avi;*.wmv;*mp3");
-			if(nodeFile.StartsWith(apppollfolder))
+			if(nodeFile.StartsWith(apppollfolder + Path.DirectorySeparatorChar))
 			{
 				nodeFile = nodeFile.Substring(apppollfolder.Length+1,nodeFile.Length-apppollfolder.Length-1);
 			}
@@ -887,7 +893,7 @@ namespace ValbeRa
 		private void btnStaticAdd_Click(object sender, System.EventArgs e)
 		{
 			nodeFile = FileOpen("RTF Files |*.rtf");
-			if(nodeFile.StartsWith(apppollfolder))
+			if(nodeFile.StartsWith(apppollfolder + Path.DirectorySeparatorChar))
 			{
 				nodeFile = nodeFile.Substring(apppollfolder.Length+1,nodeFile.Length-apppollfolder.Length-1);
 			}else

@@ -75,7 +75,7 @@ namespace ValbeRa
             // Files inside the pool folder are stored relative to it, dropping the folder and its
             // separator. For example, "<pool>\sub\a.swf" becomes "sub\a.swf". Files outside the
             // pool folder keep only their file name.
-            if (nodeFile.StartsWith(apppollfolder))
+            if (nodeFile.StartsWith(apppollfolder + Path.DirectorySeparatorChar))
             {
                 nodeFile = nodeFile.Substring(apppollfolder.Length + 1, nodeFile.Length - apppollfolder.Length - 1);
             }
@@ -201,8 +201,11 @@ namespace ValbeRa
             }
             catch
             {
-                // The exception is rethrown so that the button handler can report it in a message
-                // box.
+                // The buttons come back for another try, and the exception is rethrown so that
+                // the button handler can report it in a message box.
+                btnCopyFolder.Enabled = true;
+                btnCancelCopy.Enabled = false;
+                btnSourceFolder.Enabled = true;
                 throw;
             }
         }

@@ -77,8 +77,8 @@ namespace ValbeRa
 
 					if (parameter.Length > 1)
 					{
-						// The name is cut at the last '+', so everything after that '+' is dropped
-						// from the displayed name.
+						// The name is cut at the last '+', and what follows that '+' is the time,
+						// so a '+' inside the name stays.
 						strNameFilter = strNameFilter.Substring(0, strNameFilter.LastIndexOf('+'));
 					}
 
@@ -94,7 +94,7 @@ namespace ValbeRa
 					{ item = listViewImage.Items.Add(strNameFilter); }
 
 					if (parameter.Length > 1)
-					{ item.SubItems.Add(parameter[1].ToString().Trim()); }
+					{ item.SubItems.Add(parameter[parameter.Length - 1].ToString().Trim()); }
 					else
 					{ item.SubItems.Add(numImageLoop.Value.ToString()); }
 				}
@@ -189,7 +189,7 @@ namespace ValbeRa
 					}
 
 					if (parameter.Length > 1)
-					{ item.SubItems.Add(parameter[1].ToString().Trim()); }
+					{ item.SubItems.Add(parameter[parameter.Length - 1].ToString().Trim()); }
 					else
 					{ item.SubItems.Add(numWebLoop.Value.ToString()); }
 				}
@@ -293,7 +293,7 @@ namespace ValbeRa
 					{ item = listViewStaticText.Items.Add(strNameFilter); }
 
 					if (parameter.Length > 1)
-					{ item.SubItems.Add(parameter[1].ToString().Trim()); }
+					{ item.SubItems.Add(parameter[parameter.Length - 1].ToString().Trim()); }
 					else
 					{ item.SubItems.Add(numStaticLoop.Value.ToString()); }
 				}
@@ -499,7 +499,7 @@ namespace ValbeRa
 			
 			// Files under apppollfolder are stored as a path relative to it, skipping the
 			// separator after the folder. All other files are reduced to their file name only.
-			if (nodeFile.StartsWith(apppollfolder))
+			if (nodeFile.StartsWith(apppollfolder + Path.DirectorySeparatorChar))
 			{ nodeFile = nodeFile.Substring((apppollfolder.Length + 1), (nodeFile.Length - apppollfolder.Length -1)); }
 			else { nodeFile = Path.GetFileName(nodeFile); }
 
@@ -661,7 +661,9 @@ namespace ValbeRa
 			{
 				cboCulture.Items.Add(str);
 			}
-			cboCulture.SelectedIndex = 0;
+			// Without the culture list the boxes stay empty.
+			if (cboCulture.Items.Count > 0)
+				cboCulture.SelectedIndex = 0;
 		}
 
 		private void LadeComboBoxen()
@@ -705,7 +707,8 @@ namespace ValbeRa
 					}
 				}
 			}
-			cboDateformat.SelectedIndex = datpa;
+			if (cboDateformat.Items.Count > datpa)
+				cboDateformat.SelectedIndex = datpa;
 			
 			foreach (string str in zeiten)
 			{
@@ -725,7 +728,8 @@ namespace ValbeRa
 					}
 				}
 			}
-			cboTimeformat.SelectedIndex = zeitpa;
+			if (cboTimeformat.Items.Count > zeitpa)
+				cboTimeformat.SelectedIndex = zeitpa;
 			
 			isFertig = true;
 

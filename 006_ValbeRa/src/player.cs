@@ -248,14 +248,17 @@ namespace ValbeRa
                 // With no Control nodes, the previous group list is kept.
                 if (parts.Count > 0)
                 {
-                    grpListe.Clear();
+                    List<gruppencontainer> neueListe = new List<gruppencontainer>();
                     foreach (XmlNode xNode in parts)
                     {
                         // An entry missing Layout or LoopTime, or with a non-integer LoopTime,
-                        // throws. The rest of the group is not loaded and the message goes to the
-                        // error log.
-                        grpListe.Add(new gruppencontainer((xNode.Attributes["Layout"].Value), int.Parse(xNode.Attributes["LoopTime"].Value)));
+                        // throws. The previous group list is then kept and the message goes to
+                        // the error log.
+                        neueListe.Add(new gruppencontainer((xNode.Attributes["Layout"].Value), int.Parse(xNode.Attributes["LoopTime"].Value)));
                     }
+                    // A group read again starts with its first layout.
+                    grpListe = neueListe;
+                    layoutzaehler = 0;
                 }
                 // A group with one layout is shown once and no rotation timer is started.
                 if (grpListe.Count == 1)
@@ -343,8 +346,14 @@ namespace ValbeRa
                     c.Dispose();
                 }
             }
-            // Clears any background a "Form" node of the previous layout may have set.
+            // Clears any background a "Form" node of the previous layout may have set, and lets
+            // go of its image.
+            Image hintergrund = this.BackgroundImage;
             this.BackgroundImage = null;
+            if (hintergrund != null)
+            {
+                hintergrund.Dispose();
+            }
             this.BackColor = Color.Black;
             Layouts(grpListe[layoutzaehler].GetLayout());
             this.Visible = true;
@@ -450,6 +459,12 @@ namespace ValbeRa
                         attribute.Value = Pool(attribute.Value, apppoolfolder);
                         Image image = Image.FromFile(attribute.Value);
                         prop.SetValue(control, image, new object[0]);
+                        // A child's image goes with it; the player's own background goes on the
+                        // next layout of a group.
+                        if (control != this)
+                        {
+                            control.Disposed += delegate { image.Dispose(); };
+                        }
                     }
                     else
                     {
@@ -480,7 +495,7 @@ namespace ValbeRa
 			}
             if (control.GetType().Name == "DSplayer" & attribute.Name == "Nosound")
             {
-                ((DSPlayer.DSplayer)control).Nosound = true;
+                ((DSPlayer.DSplayer)control).Nosound = bool.Parse(attribute.Value);
                 return true;
             }
             if (control.GetType().Name == "DSplayer" & attribute.Name == "LoadFileName")
@@ -670,11 +685,21 @@ namespace ValbeRa
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            FileStream fs = new FileStream(Path.Combine(Application.StartupPath, "layouts\\" + this.Text.Trim()), FileMode.Open, FileAccess.Read, FileShare.Read);
-            SHA1CryptoServiceProvider sha1 = new SHA1CryptoServiceProvider();
-            sha1.ComputeHash(fs);
-            byte[] filehash = sha1.Hash;
-            fs.Close();
+            byte[] filehash;
+            // A layout that is missing or being replaced is logged and checked again on the next tick.
+            try
+            {
+                FileStream fs = new FileStream(Path.Combine(Application.StartupPath, "layouts\\" + this.Text.Trim()), FileMode.Open, FileAccess.Read, FileShare.Read);
+                SHA1CryptoServiceProvider sha1 = new SHA1CryptoServiceProvider();
+                sha1.ComputeHash(fs);
+                filehash = sha1.Hash;
+                fs.Close();
+            }
+            catch (Exception ex)
+            {
+                SchreibeErrorDateien(ex.Message);
+                return;
+            }
 
             StringBuilder sb = new StringBuilder();
             foreach (byte b in filehash)

@@ -113,15 +113,16 @@ namespace ValbeRa
 
         private void LadeXML()
         {
-            doc = new XmlDocument();
+            XmlDocument neu = new XmlDocument();
             // With no resolver, nothing external referenced by the schedule file is fetched while
             // loading.
-            doc.XmlResolver = null;
+            neu.XmlResolver = null;
             try
             {
-                // If loading fails, only the error is logged and doc keeps the new empty document.
-                // The LadeGlobaleZeiten call that follows then finds no root element.
-                doc.Load(startPathName);   
+                // If loading fails, only the error is logged and the schedule loaded before stays
+                // in use. At the start there is none, and LadeGlobaleZeiten then throws.
+                neu.Load(startPathName);   
+                doc = neu;
                 PlayFiles("Load playlist");
             }
             catch(Exception ex)
@@ -537,7 +538,7 @@ namespace ValbeRa
                 writer.WriteStartDocument();
                 // Same wrapper-plus-fragment scheme as LogFiles, here for Error elements under an
                 // Errors root, with files in stat\errors.
-                writer.WriteDocType("Logs", null, null, "<!ELEMENT Errors (Error)*>\n<!ELEMENT Error (#PCDATA) >\n<!ENTITY ErrorList SYSTEM \"errors/" + date.ToString("MM-yyyy") + "_glob_errors.xml\">\n<!ATTLIST Error\n Date CDATA #IMPLIED\nTime CDATA #IMPLIED\nEvent CDATA #IMPLIED >");
+                writer.WriteDocType("Errors", null, null, "<!ELEMENT Errors (Error)*>\n<!ELEMENT Error (#PCDATA) >\n<!ENTITY ErrorList SYSTEM \"errors/" + date.ToString("MM-yyyy") + "_glob_errors.xml\">\n<!ATTLIST Error\n Date CDATA #IMPLIED\nTime CDATA #IMPLIED\nEvent CDATA #IMPLIED >");
                 writer.WriteStartElement("Errors");
                 writer.WriteEntityRef("ErrorList");
                 writer.WriteEndElement();

@@ -298,16 +298,19 @@ namespace ValbeRa
 					}
 					
 					label1.Text = "";
+					// The worker is started only after the queue is built, because it reads ueListe on
+					// another thread.
+					pictureBox1.Visible = true;
+					this.worker.RunWorkerAsync();
 				}
 				else
 				{
 					MessageBox.Show("No connection to the WebService!");
+					// Nothing is sent, so the buttons are free again at once.
+					btnTransfer.Enabled = true;
+					btnClose.Enabled = true;
+					cbProjekte.Enabled = true;
 				}
-				
-				// The worker is started only after the queue is built, because it reads ueListe on
-				// another thread.
-				pictureBox1.Visible = true;
-				this.worker.RunWorkerAsync();
 			}
 			else
 			{
@@ -488,6 +491,12 @@ namespace ValbeRa
 			{
 				foreach (UebertragungsListen ue in ueListe)
 				{
+					// A cancel also stops the files still waiting.
+					if (this.worker.CancellationPending)
+					{
+						e.Cancel = true;
+						break;
+					}
 					string filename = ue.filename;
 					// Kept in a static field so the progress handler can show which file is
 					// running.
@@ -584,7 +593,9 @@ namespace ValbeRa
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show("Error: " + ex.Message);
+				// Shown on the form's thread; thrown on, so the run ends as failed, not completed.
+				this.Invoke(new MethodInvoker(delegate { MessageBox.Show("Error: " + ex.Message); }));
+				throw;
 			}
 		}
 		

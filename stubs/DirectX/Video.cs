@@ -6,7 +6,7 @@ using System.Text;
 
 namespace Microsoft.DirectX.AudioVideoPlayback
 {
-    public class Video
+    public class Video : IDisposable
     {
         public double Duration { get; private set; }
 
@@ -31,6 +31,10 @@ namespace Microsoft.DirectX.AudioVideoPlayback
                 }
             }
             throw new InvalidDataException("No AVI main header: " + fileName);
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

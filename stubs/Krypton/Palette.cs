@@ -10,7 +10,7 @@ namespace ComponentFactory.Krypton.Toolkit
     public enum PaletteBackStyle { ControlForm, PanelAlternate, PanelClient }
     public enum PaletteImageStyle { Stretch }
     public enum PaletteMode { Office2007Silver, Office2007Black }
-    public enum PaletteModeManager { Office2010Blue }
+    public enum PaletteModeManager { Custom }
     public enum LabelStyle { NormalPanel, BoldControl, ItalicControl }
     public enum HeaderStyle { DockActive, DockInactive }
 
