@@ -202,15 +202,11 @@ public class ControlsTests : IDisposable
     public void MultiBrowserZeigtWebadressenVonDort()
     {
         var m = new MultiBrowser.MultiBrowser { Filename = "http://127.0.0.1:9/bild.png+1;http://127.0.0.1:9/clip.avi+1" };
-        string meldung = null;
-        var wache = new System.Windows.Forms.Timer { Interval = 50 };
-        wache.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { meldung = Editor.Feld<string>(f, "msgbox_text"); f.DialogResult = DialogResult.OK; } };
-        wache.Start();
-        using (wache)
+        using (var meldungen = new Editor.Meldungen())
         using (Ui.Zeige(100, 100, m))
         {
             m.LoadFileName(Guid.NewGuid());
-            Assert.Null(meldung);
+            Assert.Empty(meldungen.Texte);
             Assert.Empty(m.Controls.OfType<PictureBox>());
             Assert.Single(m.Controls.OfType<WebBrowser>());
             Assert.True(Ui.Warte(() => m.Controls.OfType<AxWMPLib.AxWindowsMediaPlayer>().Any()));

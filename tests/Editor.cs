@@ -75,6 +75,28 @@ static class Editor
         });
     }
 
+    // Answers every message box with OK until disposed and keeps their texts.
+    public sealed class Meldungen : IDisposable
+    {
+        public readonly System.Collections.Generic.List<string> Texte = new System.Collections.Generic.List<string>();
+        readonly Timer t = new Timer { Interval = 50 };
+
+        public Meldungen()
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None).ToList())
+                {
+                    Texte.Add(Feld<string>(f, "msgbox_text"));
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            t.Start();
+        }
+
+        public void Dispose() { t.Dispose(); }
+    }
+
     // Runs the start's licence check as Program.Main does, answering its messages and key dialog with OK.
     public static void Pruefe()
     {

@@ -330,6 +330,57 @@ public class LayoutsTests : IDisposable
     }
 
     [Fact]
+    public void FehlerBeimNachziehenLaesstDasLayoutStehen()
+    {
+        Oeffne("Filiale");
+        Waehle("Front");
+        string[] text = new string[1];
+        Editor.Bei<Abhaengigkeit>(a =>
+        {
+            File.WriteAllText(Path.Combine(Application.StartupPath, "projects", "Shop.projekt"), "<Projekt");
+            Editor.Antworte(DialogResult.OK, text);
+            Editor.Klick(a, "btnOK");
+        });
+        Editor.Klick(f, "kryptonRibbonGroupButtonDeleteLayout");
+        Assert.NotNull(text[0]);
+        Assert.True(File.Exists(L("Filiale\\Front.lot")));
+    }
+
+    [Fact]
+    public void DesignerMeldetFehlendesBildEinmalUndErgaenztDieAufloesung()
+    {
+        string res = Path.Combine(Application.StartupPath, "device", "resolution.xml"), alt = File.ReadAllText(res);
+        // The screen's resolution is not the first in the list.
+        File.WriteAllText(res, "<Resolutions><Resolution descr=\"1024 x 768\" MaxX=\"1024\" MaxY=\"768\" /><Resolution descr=\"1280 x 1024\" MaxX=\"1280\" MaxY=\"1024\" /></Resolutions>");
+        File.WriteAllText(L("Filiale\\Alt.lot"), "<Controls><Control type=\"Form\" BackColor=\"255;0;0;0\" BackgroundImage=\"|StartupPath|\\fehlt.png\" /></Controls>");
+        XmlDocument doc = null;
+        var meldungen = new Editor.Meldungen();
+        try
+        {
+            using (var dm = new DesignMaker { Rootfolder = L("Filiale"), Filename = "Alt.lot" })
+            {
+                dm.LoadXMLFile();
+                // Should the message come back on every repaint, a second one ends the image drawing.
+                dm.Paint += (s, e) => { if (meldungen.Texte.Count > 1) Editor.Setze(dm, "backImage", ""); };
+                dm.Show();
+                for (int i = 0; i < 10; i++)
+                {
+                    dm.Refresh();
+                    Ui.Warte(() => false, 100);
+                }
+                doc = Editor.Feld<XmlDocument>(dm, "doc");
+            }
+        }
+        finally
+        {
+            meldungen.Dispose();
+            File.WriteAllText(res, alt);
+        }
+        Assert.Single(meldungen.Texte);
+        Assert.Equal("1024|768", doc.SelectSingleNode("//MaxX/@value").Value + "|" + doc.SelectSingleNode("//MaxY/@value").Value);
+    }
+
+    [Fact]
     public void UnbenutzterOrdnerWirdOhneRueckfrageGeloescht()
     {
         Waehle("Lager");

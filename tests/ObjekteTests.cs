@@ -337,6 +337,27 @@ public class ObjekteTests
     }
 
     [Fact]
+    public void FailedCopyIntoThePoolIsReported()
+    {
+        var doc = Layout();
+        string avi = Path.Combine(Ui.TempDir(), "film.avi");
+        File.WriteAllText(avi, "RIFF");
+        // A folder of that name in the pool makes the copy fail.
+        Directory.CreateDirectory(Pool("film.avi"));
+        using (var meldungen = new Editor.Meldungen())
+        {
+            Oeffne(doc, false, o =>
+            {
+                Datei(avi);
+                Editor.Klick(o, "btnWebFlashNew");
+                Assert.True(Ui.Warte(() => F<Control>(o, "btnOK").Enabled));
+                Assert.True(Ui.Warte(() => meldungen.Texte.Count > 0));
+                Editor.Klick(o, "btnCancel");
+            });
+        }
+    }
+
+    [Fact]
     public void CopyFolderIntoThePoolShowsCopiedItemsAndErrors()
     {
         var doc = Layout();
@@ -408,12 +429,13 @@ public class ObjekteTests
     public void EachEntryKeepsItsOwnTime()
     {
         var doc = Layout();
-        doc.DocumentElement.InnerXml += "<Control type=\"RTFBlock.RTFBlock, RTFBlock\" Left=\"10\" Top=\"20\" Width=\"300\" Height=\"200\" Filename=\"|StartupPath|\\a.rtf+5;|StartupPath|\\b.rtf\" BackColor=\"255;255;255;255\" LoopTime=\"40\" LoadFileName=\"true\" />";
+        doc.DocumentElement.InnerXml += "<Control type=\"RTFBlock.RTFBlock, RTFBlock\" Left=\"10\" Top=\"20\" Width=\"300\" Height=\"200\" Filename=\"|StartupPath|\\a+b.rtf+5;|StartupPath|\\b.rtf\" BackColor=\"255;255;255;255\" LoopTime=\"40\" LoadFileName=\"true\" />";
         Assert.Equal(DialogResult.OK, Oeffne(doc, true, o =>
         {
             ListView l = F<ListView>(o, "listViewStaticText");
             var zeit = F<NumericUpDown>(o, "numStaticLoop");
             l.Items[0].Selected = true;
+            Assert.Equal("a+b.rtf", l.Items[0].Text);
             Assert.Equal(5, zeit.Value);
             l.Items[1].Selected = true;
             Assert.Equal(40, zeit.Value);
@@ -421,7 +443,7 @@ public class ObjekteTests
             Assert.Equal("5 25", l.Items[0].SubItems[1].Text + " " + l.Items[1].SubItems[1].Text);
             Editor.Klick(o, "btnOK");
         }));
-        Assert.Equal("|StartupPath|\\a.rtf+5;|StartupPath|\\b.rtf+25", Letzter(doc).GetAttribute("Filename"));
+        Assert.Equal("|StartupPath|\\a+b.rtf+5;|StartupPath|\\b.rtf+25", Letzter(doc).GetAttribute("Filename"));
     }
 
     [Fact]

@@ -186,6 +186,50 @@ public class PlayerTests
     }
 
     [Fact]
+    public void GruppeUeberstehtNeuLadenFehlerUndFehlendeDatei()
+    {
+        Editor.Leere();
+        foreach (string n in new[] { "a", "b", "c" })
+        {
+            Bild(n + ".png", Color.Red);
+            Layout(n + ".lot", Tv(n.ToUpper()));
+            File.WriteAllText(Pfad("layouts", n + ".lot"), File.ReadAllText(Pfad("layouts", n + ".lot")).Replace("BackColor=\"Black\"", "BackColor=\"Black\" BackgroundImage=\"|StartupPath|\\" + n + ".png\""));
+        }
+        string grp = Pfad("layouts", "g.grp");
+        File.WriteAllText(grp, "<Controls><Control Layout=\"a\" LoopTime=\"1\" /><Control Layout=\"b\" LoopTime=\"1\" /><Control Layout=\"c\" LoopTime=\"1\" /></Controls>");
+        string fehler = Log("errors", "_playererror.log");
+        player p = Spiele("g.grp");
+        Func<string> code = () => Objekt<TV.TV>(p) == null ? "" : Objekt<TV.TV>(p).Code;
+        try
+        {
+            Editor.Feld<Timer>(p, "timer1").Interval = 100;
+            Image hintergrundA = p.BackgroundImage;
+            Assert.True(Ui.Warte(() => code() == "C"));
+            // The background of a layout shown before is let go.
+            Assert.Throws<ArgumentException>(() => hintergrundA.Width);
+            // Read again with fewer layouts while the third was showing: starts with the first.
+            File.WriteAllText(grp, "<Controls><Control Layout=\"b\" LoopTime=\"1\" /><Control Layout=\"a\" LoopTime=\"1\" /></Controls>");
+            Assert.True(Ui.Warte(() => code() == "B"));
+            Assert.True(Ui.Warte(() => code() == "A"));
+            Assert.Equal(fehler, Log("errors", "_playererror.log"));
+            // A broken first entry keeps the group as it was.
+            File.WriteAllText(grp, "<Controls><Control Layout=\"c\" /></Controls>");
+            Assert.True(Ui.Warte(() => Log("errors", "_playererror.log") != fehler));
+            Assert.True(Ui.Warte(() => code() == "B"));
+            Assert.True(Ui.Warte(() => code() == "A"));
+            // A missing group file is logged, and the player goes on.
+            File.Delete(grp);
+            string vorher = Log("errors", "_playererror.log");
+            Assert.True(Ui.Warte(() => Log("errors", "_playererror.log") != vorher));
+            Assert.True(Ui.Warte(() => code() == "B"));
+        }
+        finally
+        {
+            p.Dispose();
+        }
+    }
+
+    [Fact]
     public void LaedtGeaendertesLayoutNeu()
     {
         Editor.Leere();
@@ -307,6 +351,10 @@ public class PlayerTests
             Assert.True(Editor.Feld<bool>(sp, "isWork"));
             Assert.Equal("heute.lot", liste());
             Projekt("0:00", "23:59", Taeglich("6:00", "heute.lot", true), Einmal(DateTime.Now, "9:00", "einmal.lot"), Einmal(DateTime.Now.AddDays(-1), "8:00", "gestern.lot"));
+            Editor.Rufe(sp, "timer3_Tick", null, EventArgs.Empty);
+            Assert.Equal("einmal.lot", liste());
+            // A schedule that cannot be read keeps the one read before.
+            File.WriteAllText(datei, "<Projekt begin=");
             Editor.Rufe(sp, "timer3_Tick", null, EventArgs.Empty);
             Assert.Equal("einmal.lot", liste());
         }

@@ -236,6 +236,8 @@ public class ProjekteTests
                 F<NumericUpDown>(d, "numericUpDown2").Value = 8;
                 F<NumericUpDown>(d, "numericUpDown4").Value = 18;
                 F<ComboBox>(d, "cmbBaudSelect").SelectedItem = "9600";
+                // A box left without a value (e.g. a stored value not in its list) keeps what is stored.
+                F<ComboBox>(d, "cmbDataSelect").SelectedIndex = -1;
                 Editor.Bei<resolutions>(r =>
                 {
                     F<Control>(r, "txtDescr").Text = "Stele";
@@ -253,7 +255,7 @@ public class ProjekteTests
             var dv = F<Calendar.DayView>(f, "dayView1");
             Assert.Equal(new[] { 3, 8, 18 }, new[] { dv.DaysToShow, dv.WorkingHourStart, dv.WorkingHourEnd });
             Assert.Contains("descr=\"Stele\" MaxX=\"1080\" MaxY=\"1920\"", File.ReadAllText(res));
-            Assert.Contains("BaudRate=\"9600\"", File.ReadAllText(Path.Combine(Start, "prop.xml")));
+            Assert.Contains("BaudRate=\"9600\" DataBits=\"8\"", File.ReadAllText(Path.Combine(Start, "prop.xml")));
             decimal[] stunden = null;
             Editor.Bei<NewEvent>(d =>
             {
@@ -270,6 +272,20 @@ public class ProjekteTests
             File.WriteAllText(res, alt);
             Einst.Reset();
         }
+    }
+
+    [Fact]
+    public void NewEventWithoutFolderNamesLayoutsRelativeToTheLayoutsFolder()
+    {
+        Neu().Dispose();
+        var doc = new XmlDocument();
+        doc.LoadXml("<Projekt begin=\"6:00\" end=\"22:00\" />");
+        using (var d = new NewEvent { XmlDoc = doc, Rootfolder = Path.Combine(Start, "layouts"), Oart = ObjectArt.Layout, SelectedLayout = "B" })
+        {
+            Editor.Bei<NewEvent>(x => Editor.Klick(x, "kryptonButton3"));
+            Assert.Equal(DialogResult.OK, d.ShowDialog());
+        }
+        Assert.Equal("B.lot", doc.DocumentElement.SelectSingleNode("Event/@name").Value);
     }
 
     [Fact]
@@ -326,5 +342,48 @@ public class ProjekteTests
             Assert.Equal(vorher, teiler.SplitterDistance);
         }
         finally { f.Dispose(); }
+    }
+}
+
+// The auto-save of open slide archives (AutoSaveLogic).
+public class AutoSaveTests
+{
+    [Fact]
+    public void SavesAfterItsTimeAndOnlyWhenTheOpenDocumentDiffers()
+    {
+        var einst = (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("ValbeRa.Properties.Settings").GetProperty("Default").GetValue(null);
+        string dir = Ui.TempDir(), ordner = Path.Combine(dir, "slides"), lsf = Path.Combine(dir, "show.lsf"), asave = Path.Combine(dir, "show.asave");
+        Directory.CreateDirectory(ordner);
+        File.WriteAllText(Path.Combine(ordner, "head.xml"), "<head />");
+        Ui.Png(ordner, "a.png", System.Drawing.Color.Red);
+        System.IO.Compression.ZipFile.CreateFromDirectory(ordner, lsf);
+        string slides = AutoSaveLogic.SlideFolder;
+        AutoSaveLogic.SlideFolder = ordner;
+        einst["bAutoSaveTime"] = true;
+        einst["fAutoSaveTime"] = 10;
+        MainForm.HeadFullFileName = lsf;
+        try
+        {
+            MainForm.lastASave = DateTime.Now.AddMinutes(-11);
+            AutoSaveLogic.SetTime();
+            Assert.True(AutoSaveLogic.Times_Over);
+            AutoSaveLogic.DecompressFile(lsf, out CSlideHead[] kopf, out CSlide offen, out var bilder);
+            AutoSaveLogic.DoAutoSave(new System.Collections.Generic.List<CSlide> { offen });
+            Assert.False(File.Exists(asave));
+            AutoSaveLogic.SetTime();
+            Assert.False(AutoSaveLogic.Times_Over);
+            // A changed picture is a change of the document.
+            offen.haImg["a.png"] = new System.Drawing.Bitmap(8, 8);
+            AutoSaveLogic.DoAutoSave(new System.Collections.Generic.List<CSlide> { offen });
+            Assert.True(File.Exists(asave));
+        }
+        finally
+        {
+            AutoSaveLogic.SlideFolder = slides;
+            MainForm.HeadFullFileName = null;
+            MainForm.asaveData.Clear();
+            einst.Reload();
+            Directory.Delete(dir, true);
+        }
     }
 }

@@ -187,7 +187,7 @@ public class SpielerTests
                 Editor.Klick(w, "btnTransfer");
                 if (!Ui.Warte(() => Editor.Feld<Control>(w, "btnTransfer").Enabled)) break;
             }
-            status = Editor.Feld<ListBox>(w, "lbxStatus").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+            status = Editor.Feld<ListBox>(w, "lbxStatus").Items.Cast<object>().Select(o => o.ToString()).Concat(new[] { label1.Text }).ToArray();
             w.Close();
         });
         Editor.Klick(f, "webserviceTransferProjectToolStripMenuItem");
@@ -235,6 +235,38 @@ public class SpielerTests
     }
 
     [Fact]
+    public void CancelledWebServiceTransferSendsNoFurtherFiles()
+    {
+        int port = FreierPort();
+        string ziel = Ui.TempDir();
+        Projekt("<Player art=\"webservice\" name=\"Kasse\" ip=\"127.0.0.1\" user=\"u\" pw=\"p\" />");
+        Process dienst = Webservice(port, ziel, "p");
+        MainForm f = Oeffne();
+        try
+        {
+            string ende = null;
+            Editor.Bei<webdienst>(w =>
+            {
+                Editor.Feld<ListView>(w, "listViewPlayer").Items[0].Selected = true;
+                Editor.Klick(w, "btnTransfer");
+                Editor.Klick(w, "btnAbbruch");
+                Ui.Warte(() => Editor.Feld<Control>(w, "btnTransfer").Enabled);
+                ende = Editor.Feld<Label>(w, "label1").Text;
+                w.Close();
+            });
+            Editor.Klick(f, "webserviceTransferProjectToolStripMenuItem");
+            Assert.Equal("The transfer was abborted.", ende);
+            Assert.True(Directory.GetFiles(ziel, "*", SearchOption.AllDirectories).Length <= 1);
+        }
+        finally
+        {
+            f.Dispose();
+            Stoppe(dienst);
+            Einstellungen.Reload();
+        }
+    }
+
+    [Fact]
     public void WebServiceWithWrongPasswordShowsNoConnection()
     {
         int port = FreierPort();
@@ -245,9 +277,11 @@ public class SpielerTests
         try
         {
             string[] text = new string[1];
-            Webdienst(f, 1, text);
+            string[] status = Webdienst(f, 1, text);
             Assert.Contains("No connection to the WebService!", text[0]);
             Assert.Empty(Directory.GetFileSystemEntries(ziel));
+            // Nothing was sent, and nothing says it was.
+            Assert.Equal("", status.Last());
         }
         finally
         {
@@ -265,17 +299,26 @@ public class SpielerTests
         MainForm f = Oeffne();
         try
         {
-            Editor.Feld<FolderBrowserDialog>(f, "dlgExternalFolder").SelectedPath = ziel;
-            Editor.Bei(d => d.GetType().Name == "DialogForm", d => d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
-            Editor.Bei<ExternalDirectory>(d =>
+            Action exportiere = () =>
             {
-                Editor.Klick(d, "btnOK");
-                Ui.Warte(() => Editor.Feld<ToolStripStatusLabel>(d, "tsLabel").Text == "Transfer Finished!");
-                d.Close();
-            });
-            Editor.Klick(f, "kryptonRibbonGroupButton1");
+                Editor.Feld<FolderBrowserDialog>(f, "dlgExternalFolder").SelectedPath = ziel;
+                Editor.Bei(d => d.GetType().Name == "DialogForm", d => d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+                Editor.Bei<ExternalDirectory>(d =>
+                {
+                    Editor.Klick(d, "btnOK");
+                    Ui.Warte(() => Editor.Feld<ToolStripStatusLabel>(d, "tsLabel").Text == "Transfer Finished!");
+                    d.Close();
+                });
+                Editor.Klick(f, "kryptonRibbonGroupButton1");
+            };
+            exportiere();
             foreach (string q in Quellen) Gleich(q, Path.Combine(ziel, Path.GetFileName(q)));
             Gleich("projects/Shop.projekt", Path.Combine(ziel, "playliste.projekt"));
+            // Edited later with the same length: exported again.
+            File.WriteAllText(Start("pool", "b.png"), "PNG");
+            File.SetLastWriteTime(Start("pool", "b.png"), DateTime.Now.AddMinutes(5));
+            exportiere();
+            Gleich("pool/b.png", Path.Combine(ziel, "b.png"));
         }
         finally
         {
