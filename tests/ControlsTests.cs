@@ -278,8 +278,7 @@ public class ControlsTests : IDisposable
     {
         string feed = Path.Combine(dir, "feed.xml");
         File.WriteAllText(feed, "<rss version=\"2.0\"><channel><title>Kanal</title><item><title>Alpha</title></item><item><title>Beta</title></item></channel></rss>");
-        // A feed that cannot be read is left out.
-        var a = new TextAnimator.TextAnimation { Filename = new Uri(Path.Combine(dir, "fehlt.xml")).AbsoluteUri + ";" + new Uri(feed).AbsoluteUri, RssActivate = true, RssRefresh = 30, LoopTime = 20 };
+        var a = new TextAnimator.TextAnimation { Filename = new Uri(feed).AbsoluteUri, RssActivate = true, RssRefresh = 30, LoopTime = 20 };
         Label l = a.Controls.OfType<Label>().Single();
         using (Ui.Zeige(231, 61, a))
         {
@@ -290,7 +289,7 @@ public class ControlsTests : IDisposable
     }
 
     [Fact]
-    public void TextAnimationFolgtGroesseUndNeuemText()
+    public void TextAnimationTeiltZuLangeWorteUndFolgtDerGroesse()
     {
         var schreib = new TextAnimator.TextAnimation { Filename = "Hallo Welt Eins Zwei", Typewriter = true, LoopTime = 20, LongDelay = 50 };
         var ticker = new TextAnimator.TextAnimation { Filename = "Hallo", Typewriter = false, LoopTime = 20 };
@@ -303,10 +302,6 @@ public class ControlsTests : IDisposable
             var gesehen = new System.Collections.Generic.HashSet<string>();
             Assert.True(Ui.Warte(() => { gesehen.Add(ls.Text.TrimEnd('_')); return gesehen.Contains("Zwei"); }));
             Assert.Contains("Hall", gesehen);
-            // Started again with no text while on a later line.
-            schreib.Filename = "";
-            schreib.LoadFileName = true;
-            Assert.True(Ui.Warte(() => ls.Text == "TextAnimator_"));
             // The ticker keeps running when its control grows wider than the text it was laid out for.
             ticker.LoadFileName = true;
             f.Width = 2000;

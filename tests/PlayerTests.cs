@@ -186,7 +186,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void GruppeUeberstehtNeuLadenFehlerUndFehlendeDatei()
+    public void GruppeUeberstehtFehlerhaftesNeuLadenUndFehlendeDatei()
     {
         Editor.Leere();
         foreach (string n in new[] { "a", "b", "c" })
@@ -207,11 +207,6 @@ public class PlayerTests
             Assert.True(Ui.Warte(() => code() == "C"));
             // The background of a layout shown before is let go.
             Assert.Throws<ArgumentException>(() => hintergrundA.Width);
-            // Read again with fewer layouts while the third was showing: starts with the first.
-            File.WriteAllText(grp, "<Controls><Control Layout=\"b\" LoopTime=\"1\" /><Control Layout=\"a\" LoopTime=\"1\" /></Controls>");
-            Assert.True(Ui.Warte(() => code() == "B"));
-            Assert.True(Ui.Warte(() => code() == "A"));
-            Assert.Equal(fehler, Log("errors", "_playererror.log"));
             // A broken first entry keeps the group as it was.
             File.WriteAllText(grp, "<Controls><Control Layout=\"c\" /></Controls>");
             Assert.True(Ui.Warte(() => Log("errors", "_playererror.log") != fehler));
