@@ -84,14 +84,11 @@ public class PlayerTests
             Objekt("AxWMPLib.AxWindowsMediaPlayer, AxInterop.WMPLib", 1200, "URL=\"|StartupPath|\\v.avi\" Loop=\"true\""));
         string fehler = Log("errors", "_playererror.log");
         // A control's message box (e.g. an image path that does not open) would block the player: note and close it.
-        bool meldung = false;
-        var wache = new Timer { Interval = 100 };
-        wache.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { meldung = true; f.DialogResult = DialogResult.OK; } };
-        wache.Start();
+        var meldungen = new Editor.Meldungen();
         player p = Spiele("t.lot");
         try
         {
-            Assert.False(meldung);
+            Assert.Empty(meldungen.Texte);
             Assert.Equal(new Rectangle(5, 6, 1200, 300), p.Bounds);
             Assert.Equal(FormBorderStyle.None, p.FormBorderStyle);
             Assert.Equal(13, p.Controls.Count);
@@ -119,7 +116,7 @@ public class PlayerTests
         }
         finally
         {
-            wache.Dispose();
+            meldungen.Dispose();
             p.Dispose();
             File.Delete(Pfad("location.xml"));
         }

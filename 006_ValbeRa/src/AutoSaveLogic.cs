@@ -65,29 +65,16 @@ namespace ValbeRa
                     if (File.Exists(folderName))
                         DecompressFile(tmpData.folder_FName, out cHead, out tmpSlide, out haImg);
 
-                    if (folderName == slide.HeadFullFileName)
+                    // The open document, with its images, is compared with the saved file.
+                    var result = slideLogic.CompareSlide(slide.cHead, slide.CSlideData, slide.haImg, 
+                                            tmpSlide.cHead, tmpSlide.CSlideData, haImg);
+                    // A backup is written only when the comparison reports differentHash.
+                    if (result ==  SlideLogic.CompareResult.differentHash)
                     {
-                        // The open document's images are compared with the saved file's.
-                        var result = slideLogic.CompareSlide(slide.cHead, slide.CSlideData, slide.haImg, 
-                                                tmpSlide.cHead, tmpSlide.CSlideData, haImg);
-                        // A backup is written only when the comparison reports differentHash.
-                        if (result ==  SlideLogic.CompareResult.differentHash)
-                        {
-                            // String.Replace swaps every occurrence of extLSF in the path, not
-                            // only the one at the end.
-                            CompressAutoSave(folderName.Replace(extLSF,extASave), 
-                                out string folder_FName, out string slideFolder, out string currentHeadLSFName);
-                        }
-                    }
-                    else
-                    {
-                        var result = slideLogic.CompareSlide(slide.cHead, slide.CSlideData, slide.haImg,
-                                                tmpSlide.cHead, tmpSlide.CSlideData, haImg);
-                        if (result == SlideLogic.CompareResult.differentHash)
-                        {
-                            CompressAutoSave(folderName.Replace(extLSF,extASave), 
-                                out string folder_FName, out string slideFolder, out string currentHeadLSFName);
-                        }
+                        // String.Replace swaps every occurrence of extLSF in the path, not
+                        // only the one at the end.
+                        CompressAutoSave(folderName.Replace(extLSF,extASave), 
+                            out string folder_FName, out string slideFolder, out string currentHeadLSFName);
                     }
                     foreach (Image img in haImg.Values)
                         img.Dispose();
