@@ -352,9 +352,12 @@ public class ObjekteTests
                 Editor.Klick(o, "btnWebFlashNew");
                 Assert.True(Ui.Warte(() => F<Control>(o, "btnOK").Enabled));
                 Assert.True(Ui.Warte(() => meldungen.Texte.Count > 0));
-                Editor.Klick(o, "btnCancel");
+                // The file that is not in the pool is taken out of the list, so OK writes no entry for it.
+                Assert.Empty(F<ListView>(o, "listViewWeb").Items);
+                Editor.Klick(o, "btnOK");
             });
         }
+        Assert.DoesNotContain("film.avi", doc.OuterXml);
     }
 
     [Fact]

@@ -149,9 +149,10 @@ namespace ValbeRa
 			}
 			catch (Exception ex)
 			{
-				// A broken entry ends the scan; both lists draw again.
+				// A broken entry ends the scan; both lists draw again, and the incomplete lists are not exported.
 				this.lbxLayouts.EndUpdate();
 				this.lbxContent.EndUpdate();
+				this.btnOK.Enabled = false;
 				MessageBox.Show(ex.Message);
 			}
 		}

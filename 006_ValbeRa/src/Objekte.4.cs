@@ -596,10 +596,24 @@ namespace ValbeRa
 		}
 		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// A copy that failed is reported, so the file is not taken for one in the pool.
+			// A copy that failed is reported, and the entry made for a file that is not in the pool is taken out again.
 			if(e.Error != null)
 			{
 				MessageBox.Show(e.Error.Message,"WARNING");
+				if(!File.Exists(targetFile))
+				{
+					string name = Path.GetFileName(targetFile);
+					foreach(ListView liste in new ListView[]{listViewImage, listViewVideo, listViewWeb, listViewStaticText})
+					{
+						for(int i = liste.Items.Count-1; i >= 0; i--)
+						{
+							if(liste.Items[i].Text == name)
+								liste.Items.RemoveAt(i);
+						}
+					}
+					if(lblFlashFile.Text == name)
+						lblFlashFile.Text = "";
+				}
 			}
 			btnCancel.Enabled=true;
 			btnOK.Enabled=true;
