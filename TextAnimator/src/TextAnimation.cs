@@ -405,9 +405,9 @@ namespace TextAnimator
 			{
 
 				int h=TextRenderer.MeasureText(textfeld,Font).Height;
-				SolidBrush sb = new SolidBrush(ForeColor);
-				e.Graphics.DrawString(textfeld,Font,sb,moveposition,(Height-h)/2f);
-				sb.Dispose();
+				SolidBrush brush = new SolidBrush(ForeColor);
+				e.Graphics.DrawString(textfeld,Font,brush,moveposition,(Height-h)/2f);
+				brush.Dispose();
 			}
 		}
 		
