@@ -237,7 +237,7 @@ namespace TextEff
 				if (tempWidth + m.Width <= 0)
 					tempWidth = controlWidth;
 				else
-					tempWidth = tempWidth - (int)(Math.Round((double)m2.Width, 0))/2;
+					tempWidth = tempWidth - (int)(Math.Round(m2.Width, 0))/2;
 			}
 			this.Refresh();
 		}
