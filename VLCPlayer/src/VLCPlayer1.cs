@@ -126,10 +126,6 @@ namespace VLCPlayer
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager 
-                resources = 
-                    new System.ComponentModel.ComponentResourceManager(
-                        typeof(VLCPlayer1));
             this.SuspendLayout();
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = 
