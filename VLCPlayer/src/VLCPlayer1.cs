@@ -114,7 +114,7 @@ namespace VLCPlayer
             base.Dispose(disposing);
         }
 
-        #region Context Namespace
+        #region Component Designer generated code
         /// <summary>
         /// Designer components container.
         /// </summary>
