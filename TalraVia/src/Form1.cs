@@ -126,7 +126,7 @@ namespace TalraVia {
             NetworkStream networkStream = clientRequest.GetStream();
             ClientState clientstate = new ClientState(networkStream, clientRequest);
             if (networkStream.CanRead) {
-                networkStream.BeginRead(clientstate.Buffer, 0, (int)clientstate.Buffer.Length, new AsyncCallback(readCallback), (object)clientstate);
+                networkStream.BeginRead(clientstate.Buffer, 0, clientstate.Buffer.Length, new AsyncCallback(readCallback), clientstate);
                 clientstate.Waiter.WaitOne();
             }
             networkStream.Close();
@@ -147,7 +147,7 @@ namespace TalraVia {
                 cs.Message.Append(zeichen);
 
                 if (n != 0) {
-                    networkStream.BeginRead(cs.Buffer, 0, (int)cs.Buffer.Length, new AsyncCallback(readCallback), (object)cs);
+                    networkStream.BeginRead(cs.Buffer, 0, cs.Buffer.Length, new AsyncCallback(readCallback), cs);
                     return;
                 }
             }
