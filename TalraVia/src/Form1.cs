@@ -135,7 +135,6 @@ namespace TalraVia {
 
         public static void readCallback(IAsyncResult ar) {
             ClientState cs = (ClientState)ar.AsyncState;
-            TcpClient client = cs.Client;
             NetworkStream networkStream = cs.NetStream;
 
             int n = -1;
