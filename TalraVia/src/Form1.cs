@@ -111,8 +111,7 @@ namespace TalraVia {
             serverSocket.Start();
 
             while (true) {
-                TcpClient clientSocket = null;
-                clientSocket = serverSocket.AcceptTcpClient();
+                TcpClient clientSocket = serverSocket.AcceptTcpClient();
                 try {
                     Empfangen(clientSocket);
                 }
