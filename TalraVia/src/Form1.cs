@@ -187,13 +187,13 @@ namespace TalraVia {
                     }
                     else {
                         XmlNode xmlVariable = variablefile.CreateElement("variable");
-                        XmlAttribute xmlAttribute = variablefile.CreateAttribute("name");
-                        xmlAttribute.Value = variablename;
-                        XmlAttribute xmlAttribute2 = variablefile.CreateAttribute("text");
-                        xmlAttribute2.Value = variablecontent;
+                        XmlAttribute nameAttribute = variablefile.CreateAttribute("name");
+                        nameAttribute.Value = variablename;
+                        XmlAttribute textAttribute = variablefile.CreateAttribute("text");
+                        textAttribute.Value = variablecontent;
 
-                        xmlVariable.Attributes.Append(xmlAttribute);
-                        xmlVariable.Attributes.Append(xmlAttribute2);
+                        xmlVariable.Attributes.Append(nameAttribute);
+                        xmlVariable.Attributes.Append(textAttribute);
                         root.AppendChild(xmlVariable);
                     }
                     variablefile.Save(Path.Combine(poolfolder, "dynamic.var"));
@@ -207,13 +207,13 @@ namespace TalraVia {
                     variablefile.AppendChild(xmlVariables);
 
                     XmlNode xmlVariable = variablefile.CreateElement("variable");
-                    XmlAttribute xmlAttribute = variablefile.CreateAttribute("name");
-                    xmlAttribute.Value = variablename;
-                    XmlAttribute xmlAttribute2 = variablefile.CreateAttribute("text");
-                    xmlAttribute2.Value = variablecontent;
+                    XmlAttribute nameAttribute = variablefile.CreateAttribute("name");
+                    nameAttribute.Value = variablename;
+                    XmlAttribute textAttribute = variablefile.CreateAttribute("text");
+                    textAttribute.Value = variablecontent;
 
-                    xmlVariable.Attributes.Append(xmlAttribute);
-                    xmlVariable.Attributes.Append(xmlAttribute2);
+                    xmlVariable.Attributes.Append(nameAttribute);
+                    xmlVariable.Attributes.Append(textAttribute);
                     xmlVariables.AppendChild(xmlVariable);
 
                     variablefile.Save(Path.Combine(poolfolder, "dynamic.var"));
