@@ -200,8 +200,8 @@ namespace TalraVia {
                 }
                 else {
                     XmlDocument variablefile = new XmlDocument();
-                    XmlNode xmlNode = variablefile.CreateXmlDeclaration("1.0", "UTF-8", null);
-                    variablefile.AppendChild(xmlNode);
+                    XmlNode xmlDeclaration = variablefile.CreateXmlDeclaration("1.0", "UTF-8", null);
+                    variablefile.AppendChild(xmlDeclaration);
 
                     XmlNode xmlVariables = variablefile.CreateElement("variables");
                     variablefile.AppendChild(xmlVariables);
