@@ -77,10 +77,9 @@ namespace DynText
                 XmlDatei.Load(Path.Combine(poolfolder, "dynamic.var"));  
                 System.Xml.XmlNode XmlKnoten = XmlDatei.DocumentElement;
 
-                System.Xml.XmlNode XmlKnotenFilename = null;
                 // A name containing a double quote breaks this expression; the exception is caught
                 // and 1 returned.
-                XmlKnotenFilename = XmlKnoten.SelectSingleNode("//variable[@name=\"" + variablename.Trim() + "\"]");
+                System.Xml.XmlNode XmlKnotenFilename = XmlKnoten.SelectSingleNode("//variable[@name=\"" + variablename.Trim() + "\"]");
                 if (XmlKnotenFilename != null){
                     filename = XmlKnotenFilename.Attributes["text"].Value.Trim();
                     return 0;
@@ -97,9 +96,7 @@ namespace DynText
         /// </summary>
         public void Watcher_Changed(object sender, FileSystemEventArgs e)
         {
-            int ret = 1;
-            ret = LeseXML();
-            if(ret == 0){
+            if(LeseXML() == 0){
                 Anzeigen();
             }
         }
