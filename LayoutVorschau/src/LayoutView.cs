@@ -75,10 +75,9 @@ namespace LayoutVorschau
 
      private void LoadFolderInfos()
      {
-       RegistryKey rk = Registry.CurrentUser;
-       using (RegistryKey launcherSubKey = rk.OpenSubKey(_subKeys))
+       using (RegistryKey subKey = Registry.CurrentUser.OpenSubKey(_subKeys))
        {
-         if (launcherSubKey==null)
+         if (subKey==null)
             Registry.CurrentUser.CreateSubKey(_subKeys).Close();
        }
               
