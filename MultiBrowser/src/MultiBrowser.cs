@@ -78,7 +78,7 @@ namespace MultiBrowser
         		if (szeit.Length >1)
         		{
         			// The time is only read when there are several entries.
-        			loopTime = int.Parse(szeit[szeit.Length - 1].ToString().Trim());
+        			loopTime = int.Parse(szeit[szeit.Length - 1].Trim());
 
         		}
         		looptimer.Enabled=true;
@@ -116,7 +116,7 @@ namespace MultiBrowser
         	{
         		if (szeit.Length >1)
         		{
-        			loopTime = int.Parse(szeit[szeit.Length - 1].ToString().Trim());
+        			loopTime = int.Parse(szeit[szeit.Length - 1].Trim());
 
         		}
         		looptimer.Enabled=true;
@@ -409,7 +409,7 @@ namespace MultiBrowser
 				// An entry without "+seconds" keeps the interval of the previous entry.
 				if (szeit.Length >1)
 	        	{
-	        		loopTime = int.Parse(szeit[szeit.Length - 1].ToString().Trim());
+	        		loopTime = int.Parse(szeit[szeit.Length - 1].Trim());
 		            if (loopTime <= 0)
 		            {
 		                loopTime = 5;
