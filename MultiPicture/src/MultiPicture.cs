@@ -76,7 +76,7 @@ namespace MultiPicture
             else if (pictures.Length > 1) {
                 ZeigeBild(firstFile);
                 if (timearray.Length > 1) {
-                    this.loopTime = int.Parse(timearray[timearray.Length - 1].ToString().Trim());
+                    this.loopTime = int.Parse(timearray[timearray.Length - 1].Trim());
                 }
                 this.looptimer.Enabled = true;
                 // Zero or negative seconds fall back to 5, because the interval is loopTime times
@@ -119,16 +119,16 @@ namespace MultiPicture
                 // Wraps back to the first entry after the last one.
                 if (this.zaehler == this.pictures.Length) this.zaehler = 0;
                 string[] timearray = TeileZeit(pictures[this.zaehler]);
-                string File = pictures[this.zaehler].Trim();
+                string file = pictures[this.zaehler].Trim();
                 if (timearray.Length > 1) {
-                    File = File.Substring(0,File.LastIndexOf('+'));
+                    file = file.Substring(0,file.LastIndexOf('+'));
                 }
-                ZeigeBild(File);
+                ZeigeBild(file);
 			
                 // Only an entry with "+seconds" changes the interval; otherwise the previous one
                 // is kept.
                 if (timearray.Length > 1) {
-                    this.loopTime = int.Parse(timearray[timearray.Length - 1].ToString().Trim());
+                    this.loopTime = int.Parse(timearray[timearray.Length - 1].Trim());
                     if (this.loopTime <= 0) this.loopTime = 5;
                     this.looptimer.Interval = this.loopTime * 1000;
                 }
