@@ -46,10 +46,10 @@ namespace ScrollTextLib
 		private System.Drawing.Graphics g;
 
 		private int controlWidth;
-		private int tempWidth;
+		private int xPosition;
 
 		private string text = "";
-		private SizeF m = new SizeF();
+		private SizeF textSize = new SizeF();
 
 		private int loopTime = 25;
 
@@ -63,7 +63,7 @@ namespace ScrollTextLib
 			Size = new Size( 250, 40 );
 			g = CreateGraphics();
 			controlWidth = Width;
-			tempWidth = controlWidth;
+			xPosition = controlWidth;
 		}
 
 		public void StartAnimation()
@@ -85,12 +85,12 @@ namespace ScrollTextLib
 		private void LaufText_Paint( object sender, PaintEventArgs e )
 		{
 			Graphics g = e.Graphics;
-			m = g.MeasureString( text, Font );
+			textSize = g.MeasureString( text, Font );
 			using ( SolidBrush drawBrush = new SolidBrush( ForeColor ) )
 			{
 				// The text is centred vertically; with Height 40 and a measured height 14 it is
 				// drawn at y = 13.
-				g.DrawString( text, Font, drawBrush, tempWidth, ( Height - m.Height ) / 2 );
+				g.DrawString( text, Font, drawBrush, xPosition, ( Height - textSize.Height ) / 2 );
 			}
 		}
 
@@ -105,7 +105,7 @@ namespace ScrollTextLib
 				text = value;
 				// The width is measured with the current Font, so changing Font afterwards leaves
 				// the wrap point stale until the next paint remeasures it.
-				m = g.MeasureString( value, Font );
+				textSize = g.MeasureString( value, Font );
 			}
 		}
 		public string Filename
@@ -117,7 +117,7 @@ namespace ScrollTextLib
 			set
 			{
 				text = value;
-				m = g.MeasureString( value, Font );
+				textSize = g.MeasureString( value, Font );
 			}
 		}
 
@@ -138,10 +138,10 @@ namespace ScrollTextLib
 		{
 			// Restart once the right end of the text has passed the left edge, i.e. x + width <=
 			// 0; e.g. width 80 wraps when x reaches -80, not at 0.
-			if ( tempWidth + m.Width <= 0 )
-				tempWidth = controlWidth;
+			if ( xPosition + textSize.Width <= 0 )
+				xPosition = controlWidth;
 			else
-				tempWidth--;
+				xPosition--;
 			// Refresh paints synchronously, so each tick draws one pixel step.
 			Refresh();
 		}
@@ -154,7 +154,7 @@ namespace ScrollTextLib
 			// Breite des Controls
 			controlWidth = Width;
 			// Anfangsposition ist am rechten Rand
-			tempWidth = controlWidth;
+			xPosition = controlWidth;
 		}
 	}
 }
