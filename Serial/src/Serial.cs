@@ -268,7 +268,7 @@ namespace Serial
                     // Semicolons separate sequences and commas separate bytes within one sequence.
                     // For "02,41;03" the first write sends 0x02 0x41 and the second sends 0x03.
                     string[] seq = sendstr.Split(komma);
-                    byte[] array = new byte[seq.Length];
+                    byte[] daten = new byte[seq.Length];
                     // Array mit Hexwerten befüllen
                     for (int k = 0; k < seq.Length; k++)
                     {
@@ -277,12 +277,12 @@ namespace Serial
                         // trailing comma or an empty entry such as "1B,,40" stops the whole
                         // sequence list. The cast keeps only the low byte, so "1FF" is sent as
                         // 0xFF.
-                        array[k] = (byte)Convert.ToInt32(seq[k], 16);
+                        daten[k] = (byte)Convert.ToInt32(seq[k], 16);
                     }
                     // Daten senden
                     if(port.IsOpen)
                     {
-                        port.Write(array, 0, array.Length);
+                        port.Write(daten, 0, daten.Length);
                     }
                     // kurz warten
                     Thread.Sleep(this.verzoegerung);
@@ -299,16 +299,16 @@ namespace Serial
                 {
                     string sendstr = this.outputs[i];
                     string[] seq = sendstr.Split(komma);
-                    byte[] array = new byte[seq.Length];
+                    byte[] daten = new byte[seq.Length];
                     // Array mit Hexwerten befüllen
                     for (int k = 0; k < seq.Length; k++)
                     {
-                        array[k] = (byte)Convert.ToInt32(seq[k], 16);
+                        daten[k] = (byte)Convert.ToInt32(seq[k], 16);
                     }
                     // Daten senden
                     if (port.IsOpen)
                     {
-                        port.Write(array, 0, array.Length);
+                        port.Write(daten, 0, daten.Length);
                     }
                     // kurz warten
                     Thread.Sleep(this.verzoegerung);
