@@ -264,10 +264,9 @@ namespace Serial
             {                
                 for (int i = 0; i < this.inputs.Length; i++)
                 {
-                    string sendstr = this.inputs[i];
                     // Semicolons separate sequences and commas separate bytes within one sequence.
                     // For "02,41;03" the first write sends 0x02 0x41 and the second sends 0x03.
-                    string[] seq = sendstr.Split(komma);
+                    string[] seq = this.inputs[i].Split(komma);
                     byte[] daten = new byte[seq.Length];
                     // Array mit Hexwerten befüllen
                     for (int k = 0; k < seq.Length; k++)
@@ -297,8 +296,7 @@ namespace Serial
             {
                 for (int i = 0; i < this.outputs.Length; i++)
                 {
-                    string sendstr = this.outputs[i];
-                    string[] seq = sendstr.Split(komma);
+                    string[] seq = this.outputs[i].Split(komma);
                     byte[] daten = new byte[seq.Length];
                     // Array mit Hexwerten befüllen
                     for (int k = 0; k < seq.Length; k++)
