@@ -9,8 +9,8 @@ namespace TextEff
 	{
 		private string text;
 		private string[] lines = {" "};
-		private System.Drawing.SizeF m = new SizeF();
-		private System.Drawing.SizeF m2 = new SizeF();
+		private System.Drawing.SizeF textSize = new SizeF();
+		private System.Drawing.SizeF letterSize = new SizeF();
 		private Point curPos;
 		private bool typewriter = true;
 		private bool multiline = true;
@@ -20,7 +20,7 @@ namespace TextEff
 		private int shortDelay = 100;
 		private int loopTime = 100;
 		private int controlWidth;
-		private int tempWidth;
+		private int xPosition;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Timer timer1;
 
@@ -33,8 +33,8 @@ namespace TextEff
 			set
 			{
 				text = value;
-				m = g.MeasureString(text, this.Font);
-				m2 = g.MeasureString("W", this.Font);
+				textSize = g.MeasureString(text, this.Font);
+				letterSize = g.MeasureString("W", this.Font);
 				formatLines();
 			}
 		}
@@ -120,7 +120,7 @@ namespace TextEff
 			text = "";
 			curPos = new Point(-1, 0);
 			controlWidth = this.Width;
-			tempWidth = controlWidth;
+			xPosition = controlWidth;
 
 		}
 		void formatLines()
@@ -173,7 +173,7 @@ namespace TextEff
 		private void TextEffekte_Resize(object sender, System.EventArgs e)
 		{
 			controlWidth = this.Width;
-			tempWidth = controlWidth;
+			xPosition = controlWidth;
 			formatLines();
 			this.Refresh();
 		}
@@ -189,15 +189,15 @@ namespace TextEff
 					// curPos.X starts at -1, so the first paint draws an empty line; Math.Min
 					// keeps the cut within the line after it was reformatted shorter.
 					string tempString = lines[curPos.Y].Substring(0, Math.Min(curPos.X + 1, lines[curPos.Y].Length));
-					m = g.MeasureString(tempString, this.Font);
+					textSize = g.MeasureString(tempString, this.Font);
 					if (displayCaret)
 						tempString = tempString + "_";
-					g.DrawString(tempString, this.Font, brush, 0, (this.Height - m.Height) / 2);
+					g.DrawString(tempString, this.Font, brush, 0, (this.Height - textSize.Height) / 2);
 				}
 				else
 				{
-					m = g.MeasureString(lines[0], this.Font);
-					g.DrawString(lines[0], this.Font, brush, tempWidth, ((this.Height - m.Height) / 2));
+					textSize = g.MeasureString(lines[0], this.Font);
+					g.DrawString(lines[0], this.Font, brush, xPosition, ((this.Height - textSize.Height) / 2));
 				}
 				brush.Dispose();
 			}
@@ -233,11 +233,11 @@ namespace TextEff
 			else //marquee effect
 			{
 				// Once the right end of the text has passed the left edge, it starts again at the
-				// right edge. m is the width measured in the last paint.
-				if (tempWidth + m.Width <= 0)
-					tempWidth = controlWidth;
+				// right edge. textSize is the width measured in the last paint.
+				if (xPosition + textSize.Width <= 0)
+					xPosition = controlWidth;
 				else
-					tempWidth = tempWidth - (int)(Math.Round(m2.Width, 0))/2;
+					xPosition = xPosition - (int)(Math.Round(letterSize.Width, 0))/2;
 			}
 			this.Refresh();
 		}
