@@ -464,8 +464,8 @@ namespace ValbeRa
 			{
 				try
 				{
-					string filename = this.filename.Substring(this.filename.LastIndexOf("\\") + 1);
-					doc.Load(Path.Combine(rootfolder, filename));
+					string name = filename.Substring(filename.LastIndexOf("\\") + 1);
+					doc.Load(Path.Combine(rootfolder, name));
 					LadeFormAusXML();
 				}
 				catch (Exception ex)
@@ -477,20 +477,20 @@ namespace ValbeRa
 			{
 				// For a new layout, the document gets a Controls root holding MaxX and MaxY (taken
 				// from the current screen size) and then the Form element.
-				XmlNode newChild = doc.CreateXmlDeclaration("1.0", "utf-8", null);
-				doc.AppendChild(newChild);
-				XmlNode xmlNode = doc.CreateElement("Controls");
-				doc.AppendChild(xmlNode);
-				XmlNode xmlNode2 = doc.CreateElement("MaxX");
-				XmlNode xmlNode3 = doc.CreateElement("MaxY");
-				XmlAttribute xmlAttribute = doc.CreateAttribute("value");
-				XmlAttribute xmlAttribute2 = doc.CreateAttribute("value");
-				xmlAttribute.Value = screenMaxX.ToString();
-				xmlAttribute2.Value = screenMaxY.ToString();
-				xmlNode2.Attributes.Append(xmlAttribute);
-				xmlNode3.Attributes.Append(xmlAttribute2);
-				xmlNode.AppendChild(xmlNode2);
-				xmlNode.AppendChild(xmlNode3);
+				XmlNode declaration = doc.CreateXmlDeclaration("1.0", "utf-8", null);
+				doc.AppendChild(declaration);
+				XmlNode controls = doc.CreateElement("Controls");
+				doc.AppendChild(controls);
+				XmlNode maxXNode = doc.CreateElement("MaxX");
+				XmlNode maxYNode = doc.CreateElement("MaxY");
+				XmlAttribute maxXValue = doc.CreateAttribute("value");
+				XmlAttribute maxYValue = doc.CreateAttribute("value");
+				maxXValue.Value = screenMaxX.ToString();
+				maxYValue.Value = screenMaxY.ToString();
+				maxXNode.Attributes.Append(maxXValue);
+				maxYNode.Attributes.Append(maxYValue);
+				controls.AppendChild(maxXNode);
+				controls.AppendChild(maxYNode);
 				MakeFormAttributes();
 			}
 		}
@@ -501,7 +501,7 @@ namespace ValbeRa
 			// Assumes the file holds a Control element of type Form. Its BackColor attribute is
 			// read unconditionally below.
 			XmlNode xmlNode = documentElement.SelectSingleNode("child::Control[@type='Form']");
-			string value = "|StartupPath|";
+			string marker = "|StartupPath|";
 			// A missing BackgroundImage attribute throws here and is swallowed, so backImage and
 			// the checkbox keep their current values.
 			try
@@ -513,7 +513,7 @@ namespace ValbeRa
 						// Strips the "|StartupPath|" marker plus the one separator that
 						// SchreibeBackImageAttribute writes after it, leaving just the file name
 						// inside the pool folder.
-						backImage = xmlNode.Attributes["BackgroundImage"].Value.Trim().Remove(0, value.Length + 1);
+						backImage = xmlNode.Attributes["BackgroundImage"].Value.Trim().Remove(0, marker.Length + 1);
 					}
 					else
 					{
@@ -530,13 +530,13 @@ namespace ValbeRa
 				backColor = Konvertierung.InvariantStringInColor(xmlNode.Attributes["BackColor"].Value.Trim());
 				colorDialogBackColor.Color = backColor;
 			}
-			XmlNode xmlNode2 = documentElement.SelectSingleNode("//MaxX");
-			XmlNode xmlNode3 = documentElement.SelectSingleNode("//MaxY");
-			if (xmlNode2 != null && xmlNode3 != null)
+			XmlNode maxXNode = documentElement.SelectSingleNode("//MaxX");
+			XmlNode maxYNode = documentElement.SelectSingleNode("//MaxY");
+			if (maxXNode != null && maxYNode != null)
 			{
 				// The canvas takes the layout's own resolution, also when the list does not hold it.
-				screenMaxX = int.Parse(xmlNode2.Attributes["value"].Value);
-				screenMaxY = int.Parse(xmlNode3.Attributes["value"].Value);
+				screenMaxX = int.Parse(maxXNode.Attributes["value"].Value);
+				screenMaxY = int.Parse(maxYNode.Attributes["value"].Value);
 				CanvasGroesse();
 				if (resList.Count <= 0)
 				{
@@ -544,7 +544,7 @@ namespace ValbeRa
 				}
 				for (int i = 0; i < resList.Count; i++)
 				{
-					if (resList[i].GetMaxX() == int.Parse(xmlNode2.Attributes["value"].Value) && resList[i].GetMaxY() == int.Parse(xmlNode3.Attributes["value"].Value))
+					if (resList[i].GetMaxX() == int.Parse(maxXNode.Attributes["value"].Value) && resList[i].GetMaxY() == int.Parse(maxYNode.Attributes["value"].Value))
 					{
 						// Setting SelectedIndex fires comboBox1_SelectedIndexChanged with doc now
 						// set. That rescales the canvas and marks the layout as changed even when
@@ -566,21 +566,21 @@ namespace ValbeRa
 		/// </summary>
 		private void MakeFormAttributes()
 		{
-			string value = Konvertierung.ColorInInvariant(backColor);
+			string backColorText = Konvertierung.ColorInInvariant(backColor);
 			XmlNode documentElement = doc.DocumentElement;
 			XmlNode xmlNode = documentElement.SelectSingleNode("child::Control[@type='Form']");
 			if (xmlNode != null)
 			{
 				documentElement.RemoveChild(xmlNode);
 			}
-			XmlNode xmlNode2 = doc.CreateElement("Control");
-			documentElement.AppendChild(xmlNode2);
-			XmlAttribute xmlAttribute = doc.CreateAttribute("type");
-			xmlAttribute.Value = "Form";
-			xmlNode2.Attributes.Append(xmlAttribute);
-			XmlAttribute xmlAttribute2 = doc.CreateAttribute("BackColor");
-			xmlAttribute2.Value = value;
-			xmlNode2.Attributes.Append(xmlAttribute2);
+			XmlNode formNode = doc.CreateElement("Control");
+			documentElement.AppendChild(formNode);
+			XmlAttribute typeAttribute = doc.CreateAttribute("type");
+			typeAttribute.Value = "Form";
+			formNode.Attributes.Append(typeAttribute);
+			XmlAttribute backColorAttribute = doc.CreateAttribute("BackColor");
+			backColorAttribute.Value = backColorText;
+			formNode.Attributes.Append(backColorAttribute);
 		}
 
 		/// <summary>
@@ -590,23 +590,23 @@ namespace ValbeRa
 		/// </summary>
 		private void CanvasGroesse()
 		{
-			double num;
-			double num2;
+			double breite;
+			double hoehe;
 			if (screenMaxX >= screenMaxY)
 			{
-				faktor = (double)screenMaxX / 400.0;
-				num = (double)screenMaxX / faktor + 1.0;
-				num2 = (double)screenMaxY / faktor + 1.0;
+				faktor = screenMaxX / 400.0;
+				breite = screenMaxX / faktor + 1.0;
+				hoehe = screenMaxY / faktor + 1.0;
 			}
 			else
 			{
-				faktor = (double)screenMaxY / 400.0;
-				num = (double)screenMaxX / faktor + 1.0;
-				num2 = (double)screenMaxY / faktor + 1.0;
+				faktor = screenMaxY / 400.0;
+				breite = screenMaxX / faktor + 1.0;
+				hoehe = screenMaxY / faktor + 1.0;
 			}
 			// The +1 in both sizes keeps the far edge of the layout inside the canvas, so
 			// Contains() still accepts the last pixel row and column.
-			_canvas = new Rectangle(10, 10, (int)Math.Round(num), (int)Math.Round(num2));
+			_canvas = new Rectangle(10, 10, (int)Math.Round(breite), (int)Math.Round(hoehe));
 			Invalidate();
 		}
 
@@ -639,8 +639,8 @@ namespace ValbeRa
 				{
 					try
 					{
-						string filename = Path.Combine(apppoolfolder, backImage);
-						using (Bitmap image = new Bitmap(filename))
+						string path = Path.Combine(apppoolfolder, backImage);
+						using (Bitmap image = new Bitmap(path))
 						{
 							e.Graphics.DrawImage(image, _canvas);
 						}
@@ -663,7 +663,7 @@ namespace ValbeRa
 						// The object being moved is highlighted in white. It is matched by
 						// comparing its scaled rectangle, so any other control with the same
 						// scaled rectangle is also drawn white.
-						if (move && rectangle == new Rectangle((int)((double)selectedObject.Left / faktor + 10.0), (int)((double)selectedObject.Top / faktor + 10.0), (int)((double)selectedObject.Width / faktor), (int)((double)selectedObject.Height / faktor)))
+						if (move && rectangle == new Rectangle((int)(selectedObject.Left / faktor + 10.0), (int)(selectedObject.Top / faktor + 10.0), (int)(selectedObject.Width / faktor), (int)(selectedObject.Height / faktor)))
 						{
 							e.Graphics.FillRectangle(Brushes.White, rectangle);
 						}
@@ -744,8 +744,8 @@ namespace ValbeRa
 			{
 				Pen pen = new Pen(foreColor);
 				pen.DashStyle = DashStyle.Dash;
-				Rectangle rectangle2 = new Rectangle(Math.Min(punkt1.X, punkt2.X), Math.Min(punkt1.Y, punkt2.Y), Math.Abs(punkt1.X - punkt2.X), Math.Abs(punkt1.Y - punkt2.Y));
-				e.Graphics.DrawRectangle(pen, rectangle2);
+				Rectangle dragRectangle = new Rectangle(Math.Min(punkt1.X, punkt2.X), Math.Min(punkt1.Y, punkt2.Y), Math.Abs(punkt1.X - punkt2.X), Math.Abs(punkt1.Y - punkt2.Y));
+				e.Graphics.DrawRectangle(pen, dragRectangle);
 				pen.Dispose();
 			}
 		}
@@ -788,10 +788,10 @@ namespace ValbeRa
 				XmlNodeList xmlNodeList = documentElement.SelectNodes("child::Control[@type!='Form']");
 				foreach (XmlNode item in xmlNodeList)
 				{
-					Rectangle rectangle2 = new Rectangle((int)(Convert.ToDouble(item.Attributes["Left"].Value) / faktor + 10.0), (int)(Convert.ToDouble(item.Attributes["Top"].Value) / faktor + 10.0), (int)(Convert.ToDouble(item.Attributes["Width"].Value) / faktor), (int)(Convert.ToDouble(item.Attributes["Height"].Value) / faktor));
+					Rectangle rectangle = new Rectangle((int)(Convert.ToDouble(item.Attributes["Left"].Value) / faktor + 10.0), (int)(Convert.ToDouble(item.Attributes["Top"].Value) / faktor + 10.0), (int)(Convert.ToDouble(item.Attributes["Width"].Value) / faktor), (int)(Convert.ToDouble(item.Attributes["Height"].Value) / faktor));
 					// Every control under the pointer sets selectedObject in turn, so with
 					// overlapping controls the last one in document order wins.
-					if (rectangle2.Contains(e.Location))
+					if (rectangle.Contains(e.Location))
 					{
 						selectedObject = new Rectangle(int.Parse(item.Attributes["Left"].Value), int.Parse(item.Attributes["Top"].Value), int.Parse(item.Attributes["Width"].Value), int.Parse(item.Attributes["Height"].Value));
 						contextMenuObjekte.Show(this, e.Location);
@@ -829,12 +829,12 @@ namespace ValbeRa
 				// A new area opens the Objekte dialog only after a real drag (blnMove) of more
 				// than 30 layout pixels on each side. A plain click, or a box of 30 or less, is
 				// dropped.
-				if (filename.Trim() != "" && blnMove && (int)((double)Math.Abs(punkt1.X - punkt2.X) * faktor) > 30 && (int)((double)Math.Abs(punkt1.Y - punkt2.Y) * faktor) > 30)
+				if (filename.Trim() != "" && blnMove && (int)(Math.Abs(punkt1.X - punkt2.X) * faktor) > 30 && (int)(Math.Abs(punkt1.Y - punkt2.Y) * faktor) > 30)
 				{
 					if (new Objekte
 					{
 						Screensize = new Point(screenMaxX, screenMaxY),
-						Rect = new Rectangle((int)((double)Math.Min(punkt1.X, punkt2.X) * faktor - 10.0 * faktor), (int)((double)Math.Min(punkt1.Y, punkt2.Y) * faktor - 10.0 * faktor), (int)((double)Math.Abs(punkt1.X - punkt2.X) * faktor), (int)((double)Math.Abs(punkt1.Y - punkt2.Y) * faktor)),
+						Rect = new Rectangle((int)(Math.Min(punkt1.X, punkt2.X) * faktor - 10.0 * faktor), (int)(Math.Min(punkt1.Y, punkt2.Y) * faktor - 10.0 * faktor), (int)(Math.Abs(punkt1.X - punkt2.X) * faktor), (int)(Math.Abs(punkt1.Y - punkt2.Y) * faktor)),
 						Rootfolder = rootfolder.Trim(),
 						IsLayoutEdit = false,
 						XmlDoc = doc
@@ -890,12 +890,12 @@ namespace ValbeRa
 			{
 				// Shows pointer and drag values in layout units using the inverse mapping (px -
 				// 10) * faktor.
-				klPosX.Text = "Position X: " + Convert.ToString((int)((double)e.X * faktor - 10.0 * faktor));
-				klPosY.Text = "Position Y: " + Convert.ToString((int)((double)e.Y * faktor - 10.0 * faktor));
-				klLeft.Text = "Position Left: " + Convert.ToString((int)((double)Math.Min(punkt1.X, punkt2.X) * faktor - 10.0 * faktor));
-				klTop.Text = "Position Top: " + Convert.ToString((int)((double)Math.Min(punkt1.Y, punkt2.Y) * faktor - 10.0 * faktor));
-				klWidth.Text = "Position Width: " + Convert.ToString((int)((double)Math.Abs(punkt1.X - punkt2.X) * faktor));
-				klHeight.Text = "Position Height: " + Convert.ToString((int)((double)Math.Abs(punkt1.Y - punkt2.Y) * faktor));
+				klPosX.Text = "Position X: " + Convert.ToString((int)(e.X * faktor - 10.0 * faktor));
+				klPosY.Text = "Position Y: " + Convert.ToString((int)(e.Y * faktor - 10.0 * faktor));
+				klLeft.Text = "Position Left: " + Convert.ToString((int)(Math.Min(punkt1.X, punkt2.X) * faktor - 10.0 * faktor));
+				klTop.Text = "Position Top: " + Convert.ToString((int)(Math.Min(punkt1.Y, punkt2.Y) * faktor - 10.0 * faktor));
+				klWidth.Text = "Position Width: " + Convert.ToString((int)(Math.Abs(punkt1.X - punkt2.X) * faktor));
+				klHeight.Text = "Position Height: " + Convert.ToString((int)(Math.Abs(punkt1.Y - punkt2.Y) * faktor));
 			}
 			if (!(move && moveaction))
 			{
@@ -919,10 +919,10 @@ namespace ValbeRa
 			if (colorDialogBackColor.ShowDialog() == DialogResult.OK)
 			{
 				backColor = colorDialogBackColor.Color;
-				string text = Konvertierung.ColorInInvariant(backColor);
+				string backColorText = Konvertierung.ColorInInvariant(backColor);
 				XmlNode documentElement = doc.DocumentElement;
 				XmlNode xmlNode = documentElement.SelectSingleNode("child::Control[@type='Form']");
-				xmlNode.Attributes["BackColor"].Value = text;
+				xmlNode.Attributes["BackColor"].Value = backColorText;
 				IsChangedStatus(isChanged: true);
 				Invalidate();
 			}
@@ -951,7 +951,7 @@ namespace ValbeRa
 					}
 					catch (Exception ex)
 					{
-						MessageBox.Show(ex.Message.ToString(), "WARNING");
+						MessageBox.Show(ex.Message, "WARNING");
 						return;
 					}
 				}
@@ -988,14 +988,14 @@ namespace ValbeRa
 				}
 				else
 				{
-					XmlAttribute xmlAttribute = doc.CreateAttribute("BackgroundImage");
-					xmlAttribute.Value = "|StartupPath|\\" + backImage.Trim();
-					xmlNode.Attributes.Append(xmlAttribute);
+					XmlAttribute imageAttribute = doc.CreateAttribute("BackgroundImage");
+					imageAttribute.Value = "|StartupPath|\\" + backImage.Trim();
+					xmlNode.Attributes.Append(imageAttribute);
 					// BackgroundImageLayout is added only together with a new BackgroundImage
 					// attribute, and it is removed together with it below.
-					XmlAttribute xmlAttribute2 = doc.CreateAttribute("BackgroundImageLayout");
-					xmlAttribute2.Value = "Stretch";
-					xmlNode.Attributes.Append(xmlAttribute2);
+					XmlAttribute layoutAttribute = doc.CreateAttribute("BackgroundImageLayout");
+					layoutAttribute.Value = "Stretch";
+					xmlNode.Attributes.Append(layoutAttribute);
 				}
 			}
 			else if (xmlElement.HasAttribute("BackgroundImage"))
@@ -1018,9 +1018,9 @@ namespace ValbeRa
 				{
 					// The dialog returns a name without an extension, so ".lot" is appended both
 					// to the saved path and to the stored filename.
-					string filename = Path.Combine(rootfolder, saveFixDialog.FileName + ".lot");
-					doc.Save(filename);
-					this.filename = saveFixDialog.FileName + ".lot";
+					string path = Path.Combine(rootfolder, saveFixDialog.FileName + ".lot");
+					doc.Save(path);
+					filename = saveFixDialog.FileName + ".lot";
 					IsChangedStatus(isChanged: false);
 				}
 			}
@@ -1028,9 +1028,9 @@ namespace ValbeRa
 			{
 				// Only the part after the last backslash is kept, so the file is always saved
 				// inside rootfolder, whatever folder the filename carried.
-				string filename2 = this.filename.Substring(this.filename.LastIndexOf("\\") + 1);
-				string filename3 = Path.Combine(rootfolder, filename2);
-				doc.Save(filename3);
+				string name = filename.Substring(filename.LastIndexOf("\\") + 1);
+				string path = Path.Combine(rootfolder, name);
+				doc.Save(path);
 				IsChangedStatus(isChanged: false);
 			}
 		}
@@ -1167,10 +1167,10 @@ namespace ValbeRa
 		{
 			// The delta is computed as origin minus current and then subtracted, so dragging right
 			// or down increases Left or Top.
-			int val = (int)((double)((ursprung.X - x) * 1) * faktor);
-			int val2 = (int)((double)((ursprung.Y - y) * 1) * faktor);
-			xmlmove.Attributes["Left"].Value = Convert.ToString(int.Parse(xmlmove.Attributes["Left"].Value) - val);
-			xmlmove.Attributes["Top"].Value = Convert.ToString(int.Parse(xmlmove.Attributes["Top"].Value) - val2);
+			int deltaX = (int)((ursprung.X - x) * 1 * faktor);
+			int deltaY = (int)((ursprung.Y - y) * 1 * faktor);
+			xmlmove.Attributes["Left"].Value = Convert.ToString(int.Parse(xmlmove.Attributes["Left"].Value) - deltaX);
+			xmlmove.Attributes["Top"].Value = Convert.ToString(int.Parse(xmlmove.Attributes["Top"].Value) - deltaY);
 			ursprung = new Point(x, y);
 			selectedObject = new Rectangle(int.Parse(xmlmove.Attributes["Left"].Value), int.Parse(xmlmove.Attributes["Top"].Value), int.Parse(xmlmove.Attributes["Width"].Value), int.Parse(xmlmove.Attributes["Height"].Value));
 		}
@@ -1201,12 +1201,12 @@ namespace ValbeRa
 			{
 				XmlNode documentElement = doc.DocumentElement;
 				// A layout without MaxX and MaxY gets them here.
-				XmlNode xmlNode = documentElement.SelectSingleNode("//MaxX") ?? documentElement.PrependChild(doc.CreateElement("MaxX"));
-				XmlNode xmlNode2 = documentElement.SelectSingleNode("//MaxY") ?? documentElement.InsertAfter(doc.CreateElement("MaxY"), xmlNode);
+				XmlNode maxXNode = documentElement.SelectSingleNode("//MaxX") ?? documentElement.PrependChild(doc.CreateElement("MaxX"));
+				XmlNode maxYNode = documentElement.SelectSingleNode("//MaxY") ?? documentElement.InsertAfter(doc.CreateElement("MaxY"), maxXNode);
 				// The chosen resolution is written into MaxX and MaxY, and the canvas is rescaled
 				// to it. Existing control coordinates are not changed.
-				((XmlElement)xmlNode).SetAttribute("value", resList[comboBox1.SelectedIndex].GetMaxX().ToString());
-				((XmlElement)xmlNode2).SetAttribute("value", resList[comboBox1.SelectedIndex].GetMaxY().ToString());
+				((XmlElement)maxXNode).SetAttribute("value", resList[comboBox1.SelectedIndex].GetMaxX().ToString());
+				((XmlElement)maxYNode).SetAttribute("value", resList[comboBox1.SelectedIndex].GetMaxY().ToString());
 				screenMaxX = resList[comboBox1.SelectedIndex].GetMaxX();
 				screenMaxY = resList[comboBox1.SelectedIndex].GetMaxY();
 				CanvasGroesse();
