@@ -500,7 +500,7 @@ namespace ValbeRa
 
         private void LadeAuswahlXMLNode()
         {
-            string str;
+            string weekday;
             XmlNode node;
             XmlNode documentElement = this.xmlDoc.DocumentElement;
             if (this.eventColor == Color.Red)
@@ -520,36 +520,36 @@ namespace ValbeRa
             }
             if (this.startTime.DayOfWeek == DayOfWeek.Monday)
             {
-                str = "mo";
+                weekday = "mo";
             }
             else if (this.startTime.DayOfWeek == DayOfWeek.Tuesday)
             {
-                str = "di";
+                weekday = "di";
             }
             else if (this.startTime.DayOfWeek == DayOfWeek.Wednesday)
             {
-                str = "mi";
+                weekday = "mi";
             }
             else if (this.startTime.DayOfWeek == DayOfWeek.Thursday)
             {
-                str = "do";
+                weekday = "do";
             }
             else if (this.startTime.DayOfWeek == DayOfWeek.Friday)
             {
-                str = "fr";
+                weekday = "fr";
             }
             else if (this.startTime.DayOfWeek == DayOfWeek.Saturday)
             {
-                str = "sa";
+                weekday = "sa";
             }
             else
             {
-                str = (this.startTime.DayOfWeek == DayOfWeek.Sunday) ? "so" : "";
+                weekday = (this.startTime.DayOfWeek == DayOfWeek.Sunday) ? "so" : "";
             }
             // Precondition: the document must hold a daily Event at this start time with the
             // weekday attribute of startTime set to true, or node is null here. Sunday maps to
             // "so" and the checkboxes map Mo..Su to mo, di, mi, do, fr, sa, so.
-            node = documentElement.SelectSingleNode("child::Event[@art='daily' and @start='" + this.startTime.ToString("H:mm") + "' and @" + str + "='true']");
+            node = documentElement.SelectSingleNode("child::Event[@art='daily' and @start='" + this.startTime.ToString("H:mm") + "' and @" + weekday + "='true']");
             this.checkBox1.Checked = node.Attributes["mo"].Value == "true";
             this.checkBox2.Checked = node.Attributes["di"].Value == "true";
             this.checkBox3.Checked = node.Attributes["mi"].Value == "true";
@@ -565,26 +565,26 @@ namespace ValbeRa
 
         private void LadeLayouts()
         {
-            string str = "";
+            string prefix = "";
             if (this.applayoutfolder.Trim() != "")
             {
-                str = this.applayoutfolder.Trim() + "\\";
+                prefix = this.applayoutfolder.Trim() + "\\";
             }
             if (this.oart == ObjectArt.Layout)
             {
-                DirectoryInfo info = new DirectoryInfo(this.rootfolder);
+                DirectoryInfo directory = new DirectoryInfo(this.rootfolder);
                 this.comboBox1.Items.Clear();
-                foreach (FileSystemInfo info2 in info.GetFileSystemInfos())
+                foreach (FileSystemInfo entry in directory.GetFileSystemInfos())
                 {
-                    if (info2 is FileInfo)
+                    if (entry is FileInfo)
                     {
-                        FileInfo info3 = (FileInfo) info2;
-                        if (info3.Extension == ".lot")
+                        FileInfo file = (FileInfo) entry;
+                        if (file.Extension == ".lot")
                         {
                             // Items list the .lot files of rootfolder, but each one carries the
                             // applayoutfolder prefix. That prefixed text is what comboBox1.Text,
                             // selectedLayout and the saved name attribute receive.
-                            this.comboBox1.Items.Add(str + info3.Name.Substring(0, info3.Name.LastIndexOf(".")));
+                            this.comboBox1.Items.Add(prefix + file.Name.Substring(0, file.Name.LastIndexOf(".")));
                         }
                     }
                 }
@@ -594,7 +594,7 @@ namespace ValbeRa
                     {
                         // With DropDownList, setting Text only selects an item whose text matches
                         // exactly. If nothing matches, the selection stays unchanged.
-                        this.comboBox1.Text = str + this.selectedLayout;
+                        this.comboBox1.Text = prefix + this.selectedLayout;
                     }
                 }
                 else if (this.comboBox1.Items.Count > 0)
@@ -606,7 +606,7 @@ namespace ValbeRa
             {
                 // A group offers exactly one entry, the one preset through SelectedLayout, and the
                 // layout designer buttons are disabled.
-                this.comboBox1.Items.Add(str + this.selectedLayout);
+                this.comboBox1.Items.Add(prefix + this.selectedLayout);
                 this.comboBox1.SelectedIndex = 0;
                 this.kryptonButton1.Enabled = false;
                 this.kryptonButton2.Enabled = false;
@@ -627,11 +627,11 @@ namespace ValbeRa
 
         private bool onceTest()
         {
-            DateTime time1 = this.dateTimePicker1.Value;
+            DateTime date = this.dateTimePicker1.Value;
             XmlNode documentElement = this.xmlDoc.DocumentElement;
             // Compares once entries by day and start only. Daily entries at the same time do not
             // count as a clash.
-            if (documentElement.SelectNodes("child::Event[@day='" + time1.ToString("yyyy-M-d") + "' and @start='" + this.numericUpDown1.Value.ToString() + ":" + this.numericUpDown2.Value.ToString("00") + "' and @art='once']").Count > 0)
+            if (documentElement.SelectNodes("child::Event[@day='" + date.ToString("yyyy-M-d") + "' and @start='" + this.numericUpDown1.Value.ToString() + ":" + this.numericUpDown2.Value.ToString("00") + "' and @art='once']").Count > 0)
             {
                 MessageBox.Show("Several events at the same time!", "ERROR");
                 return false;
@@ -721,65 +721,65 @@ namespace ValbeRa
 
         private void speichereXML()
         {
-            DateTime now;
+            DateTime date;
             if (this.radioButton2.Checked)
             {
-                now = this.dateTimePicker1.Value;
+                date = this.dateTimePicker1.Value;
             }
             else
             {
                 // Daily events store the current date in day. Only once events use day to match
                 // entries.
-                now = DateTime.Now;
+                date = DateTime.Now;
             }
             XmlNode node = this.xmlDoc.DocumentElement;
             XmlNode newChild = this.xmlDoc.CreateElement("Event");
-            XmlAttribute attribute = this.xmlDoc.CreateAttribute("day");
-            attribute.Value = now.ToString("yyyy-M-d");
-            XmlAttribute attribute2 = this.xmlDoc.CreateAttribute("start");
+            XmlAttribute dayAttribute = this.xmlDoc.CreateAttribute("day");
+            dayAttribute.Value = date.ToString("yyyy-M-d");
+            XmlAttribute startAttribute = this.xmlDoc.CreateAttribute("start");
             // The start value is the hour without padding and the minute padded to two digits, so
             // 7:05 or 14:30. Every lookup on @start compares strings, so this format, the one in
             // the clash tests and H:mm used when editing must stay identical or matches silently
             // fail.
-            attribute2.Value = this.numericUpDown1.Value.ToString() + ":" + this.numericUpDown2.Value.ToString("00");
-            XmlAttribute attribute3 = this.xmlDoc.CreateAttribute("art");
-            attribute3.Value = this.radioButton1.Checked ? "daily" : "once";
-            XmlAttribute attribute4 = this.xmlDoc.CreateAttribute("name");
+            startAttribute.Value = this.numericUpDown1.Value.ToString() + ":" + this.numericUpDown2.Value.ToString("00");
+            XmlAttribute artAttribute = this.xmlDoc.CreateAttribute("art");
+            artAttribute.Value = this.radioButton1.Checked ? "daily" : "once";
+            XmlAttribute nameAttribute = this.xmlDoc.CreateAttribute("name");
             if (this.oart == ObjectArt.Layout)
             {
                 // The name gets .lot for a layout and .grp for anything else, so Oart must be set
                 // before the dialog saves.
-                attribute4.Value = this.comboBox1.Text + ".lot";
+                nameAttribute.Value = this.comboBox1.Text + ".lot";
             }
             else
             {
-                attribute4.Value = this.comboBox1.Text + ".grp";
+                nameAttribute.Value = this.comboBox1.Text + ".grp";
             }
-            XmlAttribute attribute5 = this.xmlDoc.CreateAttribute("mo");
-            attribute5.Value = this.checkBox1.Checked.ToString().ToLower();
-            XmlAttribute attribute6 = this.xmlDoc.CreateAttribute("di");
-            attribute6.Value = this.checkBox2.Checked.ToString().ToLower();
-            XmlAttribute attribute7 = this.xmlDoc.CreateAttribute("mi");
-            attribute7.Value = this.checkBox3.Checked.ToString().ToLower();
-            XmlAttribute attribute8 = this.xmlDoc.CreateAttribute("do");
-            attribute8.Value = this.checkBox4.Checked.ToString().ToLower();
-            XmlAttribute attribute9 = this.xmlDoc.CreateAttribute("fr");
-            attribute9.Value = this.checkBox5.Checked.ToString().ToLower();
-            XmlAttribute attribute10 = this.xmlDoc.CreateAttribute("sa");
-            attribute10.Value = this.checkBox6.Checked.ToString().ToLower();
-            XmlAttribute attribute11 = this.xmlDoc.CreateAttribute("so");
-            attribute11.Value = this.checkBox7.Checked.ToString().ToLower();
-            newChild.Attributes.Append(attribute);
-            newChild.Attributes.Append(attribute2);
-            newChild.Attributes.Append(attribute3);
-            newChild.Attributes.Append(attribute4);
-            newChild.Attributes.Append(attribute5);
-            newChild.Attributes.Append(attribute6);
-            newChild.Attributes.Append(attribute7);
-            newChild.Attributes.Append(attribute8);
-            newChild.Attributes.Append(attribute9);
-            newChild.Attributes.Append(attribute10);
-            newChild.Attributes.Append(attribute11);
+            XmlAttribute moAttribute = this.xmlDoc.CreateAttribute("mo");
+            moAttribute.Value = this.checkBox1.Checked.ToString().ToLower();
+            XmlAttribute diAttribute = this.xmlDoc.CreateAttribute("di");
+            diAttribute.Value = this.checkBox2.Checked.ToString().ToLower();
+            XmlAttribute miAttribute = this.xmlDoc.CreateAttribute("mi");
+            miAttribute.Value = this.checkBox3.Checked.ToString().ToLower();
+            XmlAttribute doAttribute = this.xmlDoc.CreateAttribute("do");
+            doAttribute.Value = this.checkBox4.Checked.ToString().ToLower();
+            XmlAttribute frAttribute = this.xmlDoc.CreateAttribute("fr");
+            frAttribute.Value = this.checkBox5.Checked.ToString().ToLower();
+            XmlAttribute saAttribute = this.xmlDoc.CreateAttribute("sa");
+            saAttribute.Value = this.checkBox6.Checked.ToString().ToLower();
+            XmlAttribute soAttribute = this.xmlDoc.CreateAttribute("so");
+            soAttribute.Value = this.checkBox7.Checked.ToString().ToLower();
+            newChild.Attributes.Append(dayAttribute);
+            newChild.Attributes.Append(startAttribute);
+            newChild.Attributes.Append(artAttribute);
+            newChild.Attributes.Append(nameAttribute);
+            newChild.Attributes.Append(moAttribute);
+            newChild.Attributes.Append(diAttribute);
+            newChild.Attributes.Append(miAttribute);
+            newChild.Attributes.Append(doAttribute);
+            newChild.Attributes.Append(frAttribute);
+            newChild.Attributes.Append(saAttribute);
+            newChild.Attributes.Append(soAttribute);
             // The node is appended to or replaced in the XmlDocument handed in through XmlDoc, so
             // the caller's document object is changed directly.
             if (this.neuEvent)
@@ -797,39 +797,39 @@ namespace ValbeRa
                 }
                 else
                 {
-                    string str = "";
+                    string weekday = "";
                     if (this.startTime.DayOfWeek == DayOfWeek.Monday)
                     {
-                        str = "mo";
+                        weekday = "mo";
                     }
                     else if (this.startTime.DayOfWeek == DayOfWeek.Tuesday)
                     {
-                        str = "di";
+                        weekday = "di";
                     }
                     else if (this.startTime.DayOfWeek == DayOfWeek.Wednesday)
                     {
-                        str = "mi";
+                        weekday = "mi";
                     }
                     else if (this.startTime.DayOfWeek == DayOfWeek.Thursday)
                     {
-                        str = "do";
+                        weekday = "do";
                     }
                     else if (this.startTime.DayOfWeek == DayOfWeek.Friday)
                     {
-                        str = "fr";
+                        weekday = "fr";
                     }
                     else if (this.startTime.DayOfWeek == DayOfWeek.Saturday)
                     {
-                        str = "sa";
+                        weekday = "sa";
                     }
                     else if (this.startTime.DayOfWeek == DayOfWeek.Sunday)
                     {
-                        str = "so";
+                        weekday = "so";
                     }
                     // Finds the entry being edited by its original start time and weekday, not by
                     // the new values, so the replacement lands on the node the user opened. The
                     // document must still hold it, because ReplaceChild needs an existing child.
-                    oldChild = node.SelectSingleNode("child::Event[@art='daily' and @start='" + this.startTime.ToString("H:mm") + "' and @" + str + "='true']");
+                    oldChild = node.SelectSingleNode("child::Event[@art='daily' and @start='" + this.startTime.ToString("H:mm") + "' and @" + weekday + "='true']");
                 }
                 node.ReplaceChild(newChild, oldChild);
             }
