@@ -95,9 +95,9 @@ namespace ValbeRa
             // items that already exist, so a saved COM port would otherwise find no match and be
             // left unselected.
             string[] portNames = SerialPort.GetPortNames();
-            foreach (string str in portNames)
+            foreach (string port in portNames)
             {
-                this.cmbPorts.Items.Add(str);
+                this.cmbPorts.Items.Add(port);
             }
             this.ReadPropXML();
             this.LadeResolutions();
@@ -234,36 +234,36 @@ namespace ValbeRa
             XmlDocument document = new XmlDocument();
             if (!File.Exists(Path.Combine(Application.StartupPath, "prop.xml")))
             {
-                XmlNode newChild = document.CreateXmlDeclaration("1.0", "UTF-8", null);
-                document.AppendChild(newChild);
-                XmlNode node2 = document.CreateElement("Properties");
-                document.AppendChild(node2);
-                XmlNode node3 = document.CreateElement("RS232");
-                XmlAttribute node4 = document.CreateAttribute("Com");
-                node4.Value = "COM1";
-                node3.Attributes.Append(node4);
-                XmlAttribute attribute = document.CreateAttribute("BaudRate");
-                attribute.Value = "57600";
-                node3.Attributes.Append(attribute);
-                XmlAttribute attribute2 = document.CreateAttribute("DataBits");
-                attribute2.Value = "8";
-                node3.Attributes.Append(attribute2);
-                XmlAttribute attribute3 = document.CreateAttribute("Parity");
-                attribute3.Value = "None";
-                node3.Attributes.Append(attribute3);
-                XmlAttribute attribute4 = document.CreateAttribute("StopBits");
-                attribute4.Value = "One";
-                node3.Attributes.Append(attribute4);
-                node2.AppendChild(node3);
+                XmlNode declaration = document.CreateXmlDeclaration("1.0", "UTF-8", null);
+                document.AppendChild(declaration);
+                XmlNode properties = document.CreateElement("Properties");
+                document.AppendChild(properties);
+                XmlNode rs232Element = document.CreateElement("RS232");
+                XmlAttribute comAttribute = document.CreateAttribute("Com");
+                comAttribute.Value = "COM1";
+                rs232Element.Attributes.Append(comAttribute);
+                XmlAttribute baudRateAttribute = document.CreateAttribute("BaudRate");
+                baudRateAttribute.Value = "57600";
+                rs232Element.Attributes.Append(baudRateAttribute);
+                XmlAttribute dataBitsAttribute = document.CreateAttribute("DataBits");
+                dataBitsAttribute.Value = "8";
+                rs232Element.Attributes.Append(dataBitsAttribute);
+                XmlAttribute parityAttribute = document.CreateAttribute("Parity");
+                parityAttribute.Value = "None";
+                rs232Element.Attributes.Append(parityAttribute);
+                XmlAttribute stopBitsAttribute = document.CreateAttribute("StopBits");
+                stopBitsAttribute.Value = "One";
+                rs232Element.Attributes.Append(stopBitsAttribute);
+                properties.AppendChild(rs232Element);
 
-                XmlNode node5 = document.CreateElement("TcpServer");
-                XmlAttribute attribute5 = document.CreateAttribute("AutoStart");
-                attribute5.Value = "0";
-                node5.Attributes.Append(attribute5);
-                XmlAttribute attribute6 = document.CreateAttribute("TcpPort");
-                attribute6.Value = "11000";
-                node5.Attributes.Append(attribute6);
-                node2.AppendChild(node5);
+                XmlNode tcpServerElement = document.CreateElement("TcpServer");
+                XmlAttribute autoStartAttribute = document.CreateAttribute("AutoStart");
+                autoStartAttribute.Value = "0";
+                tcpServerElement.Attributes.Append(autoStartAttribute);
+                XmlAttribute tcpPortAttribute = document.CreateAttribute("TcpPort");
+                tcpPortAttribute.Value = "11000";
+                tcpServerElement.Attributes.Append(tcpPortAttribute);
+                properties.AppendChild(tcpServerElement);
 
                 document.Save(Path.Combine(Application.StartupPath, "prop.xml"));
             }
@@ -278,25 +278,25 @@ namespace ValbeRa
                 return;
             }
             XmlNode documentElement = document.DocumentElement;
-            XmlNode node6 = documentElement.SelectSingleNode("child::RS232");
+            XmlNode rs232 = documentElement.SelectSingleNode("child::RS232");
             // FindStringExact returns -1 when nothing matches, and setting SelectedIndex to -1
             // clears the selection. A value that is not in a combo box's list therefore shows as
             // empty.
-            int index = this.cmbPorts.FindStringExact(node6.Attributes["Com"].Value);
+            int index = this.cmbPorts.FindStringExact(rs232.Attributes["Com"].Value);
             this.cmbPorts.SelectedIndex = index;
-            index = this.cmbBaudSelect.FindStringExact(node6.Attributes["BaudRate"].Value);
+            index = this.cmbBaudSelect.FindStringExact(rs232.Attributes["BaudRate"].Value);
             this.cmbBaudSelect.SelectedIndex = index;
-            index = this.cmbDataSelect.FindStringExact(node6.Attributes["DataBits"].Value);
+            index = this.cmbDataSelect.FindStringExact(rs232.Attributes["DataBits"].Value);
             this.cmbDataSelect.SelectedIndex = index;
-            index = this.cmbParitySelect.FindStringExact(node6.Attributes["Parity"].Value);
+            index = this.cmbParitySelect.FindStringExact(rs232.Attributes["Parity"].Value);
             this.cmbParitySelect.SelectedIndex = index;
-            index = this.cmbStopSelect.FindStringExact(node6.Attributes["StopBits"].Value);
+            index = this.cmbStopSelect.FindStringExact(rs232.Attributes["StopBits"].Value);
             this.cmbStopSelect.SelectedIndex = index;
 
-            XmlNode node7 = documentElement.SelectSingleNode("child::TcpServer");
+            XmlNode tcpServer = documentElement.SelectSingleNode("child::TcpServer");
             // Files written without a TcpServer element fall back to no autostart and port 11000,
             // the same defaults the new-file branch writes.
-            if (node7 == null)
+            if (tcpServer == null)
             {
                 this.ckbTcpServerAutostart.Checked = false;
                 this.mskTcpPort.Text = "11000";
@@ -305,7 +305,7 @@ namespace ValbeRa
             else
             {
                 // Only the exact string "1" means autostart. Any other value reads as off.
-                if (node7.Attributes["AutoStart"].Value == "1")
+                if (tcpServer.Attributes["AutoStart"].Value == "1")
                 {
                     this.ckbTcpServerAutostart.Checked = true;
                 }
@@ -313,9 +313,9 @@ namespace ValbeRa
                 {
                     this.ckbTcpServerAutostart.Checked = false;
                 }
-                if (node7.Attributes["TcpPort"].Value.Trim() != "")
+                if (tcpServer.Attributes["TcpPort"].Value.Trim() != "")
                 {
-                    this.mskTcpPort.Text = node7.Attributes["TcpPort"].Value.Trim();
+                    this.mskTcpPort.Text = tcpServer.Attributes["TcpPort"].Value.Trim();
                 }
                 else
                 {
@@ -332,28 +332,28 @@ namespace ValbeRa
         private void ResolutionSave()
         {
             XmlDocument doc = new XmlDocument();
-            XmlNode newChild = doc.CreateXmlDeclaration("1.0", "utf-8", null);
-            doc.AppendChild(newChild);
-            XmlNode node2 = doc.CreateElement("Resolutions");
-            doc.AppendChild(newChild);
-            doc.AppendChild(node2);
+            XmlNode declaration = doc.CreateXmlDeclaration("1.0", "utf-8", null);
+            doc.AppendChild(declaration);
+            XmlNode root = doc.CreateElement("Resolutions");
+            doc.AppendChild(declaration);
+            doc.AppendChild(root);
             if (this.listResolution.Items.Count > 0)
             {
                 foreach (ListViewItem item in this.listResolution.Items)
                 {
                     // The attribute names descr, MaxX and MaxY must match the ones LadeResolutions
                     // reads.
-                    XmlNode node3 = doc.CreateElement("Resolution");
-                    XmlAttribute attribute = doc.CreateAttribute("descr");
-                    attribute.Value = item.SubItems[0].Text.Trim();
-                    XmlAttribute attribute2 = doc.CreateAttribute("MaxX");
-                    attribute2.Value = item.SubItems[1].Text.Trim();
-                    XmlAttribute attribute3 = doc.CreateAttribute("MaxY");
-                    attribute3.Value = item.SubItems[2].Text.Trim();
-                    node3.Attributes.Append(attribute);
-                    node3.Attributes.Append(attribute2);
-                    node3.Attributes.Append(attribute3);
-                    node2.AppendChild(node3);
+                    XmlNode resolution = doc.CreateElement("Resolution");
+                    XmlAttribute descrAttribute = doc.CreateAttribute("descr");
+                    descrAttribute.Value = item.SubItems[0].Text.Trim();
+                    XmlAttribute maxXAttribute = doc.CreateAttribute("MaxX");
+                    maxXAttribute.Value = item.SubItems[1].Text.Trim();
+                    XmlAttribute maxYAttribute = doc.CreateAttribute("MaxY");
+                    maxYAttribute.Value = item.SubItems[2].Text.Trim();
+                    resolution.Attributes.Append(descrAttribute);
+                    resolution.Attributes.Append(maxXAttribute);
+                    resolution.Attributes.Append(maxYAttribute);
+                    root.AppendChild(resolution);
                 }
             }
             try
@@ -429,21 +429,21 @@ namespace ValbeRa
                 MessageBox.Show(exception.Message);
             }
             XmlNode documentElement = document.DocumentElement;
-            XmlNode newChild = documentElement.SelectSingleNode("child::RS232");
+            XmlNode rs232 = documentElement.SelectSingleNode("child::RS232");
             // With no port selected, the saved port falls back to COM1.
             if (this.cmbPorts.SelectedIndex != -1)
             {
-                newChild.Attributes["Com"].Value = this.cmbPorts.SelectedItem.ToString();
+                rs232.Attributes["Com"].Value = this.cmbPorts.SelectedItem.ToString();
             }
             else
             {
-                newChild.Attributes["Com"].Value = "COM1";
+                rs232.Attributes["Com"].Value = "COM1";
             }
             // What the boxes show is saved, typed text too; an empty box keeps the stored value.
-            if (this.cmbBaudSelect.Text != "") newChild.Attributes["BaudRate"].Value = this.cmbBaudSelect.Text;
-            if (this.cmbDataSelect.Text != "") newChild.Attributes["DataBits"].Value = this.cmbDataSelect.Text;
-            if (this.cmbParitySelect.Text != "") newChild.Attributes["Parity"].Value = this.cmbParitySelect.Text;
-            if (this.cmbStopSelect.Text != "") newChild.Attributes["StopBits"].Value = this.cmbStopSelect.Text;
+            if (this.cmbBaudSelect.Text != "") rs232.Attributes["BaudRate"].Value = this.cmbBaudSelect.Text;
+            if (this.cmbDataSelect.Text != "") rs232.Attributes["DataBits"].Value = this.cmbDataSelect.Text;
+            if (this.cmbParitySelect.Text != "") rs232.Attributes["Parity"].Value = this.cmbParitySelect.Text;
+            if (this.cmbStopSelect.Text != "") rs232.Attributes["StopBits"].Value = this.cmbStopSelect.Text;
 
             string value = string.Empty;
             string name = string.Empty;
@@ -451,18 +451,18 @@ namespace ValbeRa
             // The same value name is used for both adding and removing the Run entry. Changing it
             // would leave an older entry behind that unchecking could no longer remove.
             name = "MXEU SA SimpleTcpServer V1.0";
-            XmlNode node4 = documentElement.SelectSingleNode("child::TcpServer");
-            if (node4 != null)
+            XmlNode tcpServer = documentElement.SelectSingleNode("child::TcpServer");
+            if (tcpServer != null)
             {
                 if(ckbTcpServerAutostart.Checked == true)                         {
-                    node4.Attributes["AutoStart"].Value = "1";
+                    tcpServer.Attributes["AutoStart"].Value = "1";
                     // The Run key under the current user starts the TCP server executable at that
                     // user's next logon. The checkbox tooltip says a restart is needed.
                     RegistryKey myKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                     myKey.SetValue(name, value);
                     myKey.Close();
                 } else {
-                    node4.Attributes["AutoStart"].Value = "0";
+                    tcpServer.Attributes["AutoStart"].Value = "0";
                     RegistryKey myKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                     // Passing false means no exception is thrown if the value is already absent,
                     // so unchecking works even when autostart was never turned on.
@@ -474,11 +474,11 @@ namespace ValbeRa
                 // 11000.
                 if (this.mskTcpPort.Text.Trim() != "")
                 {
-                    node4.Attributes["TcpPort"].Value = this.mskTcpPort.Text.Trim();
+                    tcpServer.Attributes["TcpPort"].Value = this.mskTcpPort.Text.Trim();
                 }
                 else
                 {
-                    node4.Attributes["TcpPort"].Value = "11000";
+                    tcpServer.Attributes["TcpPort"].Value = "11000";
                 }
             }
             else
@@ -486,32 +486,32 @@ namespace ValbeRa
                 // Adds the TcpServer element to files that lack it, so the next ReadPropXML finds
                 // both attributes.
                 XmlNode newNode = document.CreateElement("TcpServer");
-                XmlAttribute attribute3 = document.CreateAttribute("AutoStart");
+                XmlAttribute autoStartAttribute = document.CreateAttribute("AutoStart");
                 if (ckbTcpServerAutostart.Checked == true)
                 {
-                    attribute3.Value = "1";
+                    autoStartAttribute.Value = "1";
                     RegistryKey myKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                     myKey.SetValue(name, value);
                     myKey.Close();
                 }
                 else
                 {
-                    attribute3.Value = "0";
+                    autoStartAttribute.Value = "0";
                     RegistryKey myKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                     myKey.DeleteValue(name, false);
                     myKey.Close();
                 }
-                newNode.Attributes.Append(attribute3);
-                XmlAttribute attribute4 = document.CreateAttribute("TcpPort");
+                newNode.Attributes.Append(autoStartAttribute);
+                XmlAttribute tcpPortAttribute = document.CreateAttribute("TcpPort");
                 if (this.mskTcpPort.Text.Trim() != "")
                 {
-                    attribute4.Value = this.mskTcpPort.Text.Trim();
+                    tcpPortAttribute.Value = this.mskTcpPort.Text.Trim();
                 }
                 else
                 {
-                    attribute4.Value = "11000";
+                    tcpPortAttribute.Value = "11000";
                 }
-                newNode.Attributes.Append(attribute4);
+                newNode.Attributes.Append(tcpPortAttribute);
                 documentElement.AppendChild(newNode);
             }
             document.Save(Path.Combine(Application.StartupPath, "prop.xml"));
