@@ -147,8 +147,7 @@ namespace ValbeRa
         {
             this.lblWebTest.Text = "";
             this.wsv.Url = this.txtServiceUrl.Text.Trim();
-            ICredentials credentials = new NetworkCredential(this.txtWebUser.Text.Trim(), this.txtWebPassword.Text.Trim());
-            this.wsv.Credentials = credentials;
+            this.wsv.Credentials = new NetworkCredential(this.txtWebUser.Text.Trim(), this.txtWebPassword.Text.Trim());
             try
             {
                 if (this.wsv.VerbindungsTest())
