@@ -76,7 +76,7 @@ namespace ValbeRa
         private KryptonButton btnResAdd;
         private KryptonButton btnResMinus;
         private KryptonButton btnResEdit;
-        private KryptonPage ckbTcpServerActive;
+        private KryptonPage kryptonPageTcpServer;
         private KryptonPanel kryptonPanel5;
         private MaskedTextBox mskTcpPort;
         private CheckBox ckbTcpServerAutostart;
@@ -588,7 +588,7 @@ namespace ValbeRa
             this.cWidth = new ColumnHeader();
             this.cHeight = new ColumnHeader();
             this.toolTip1 = new ToolTip(this.components);
-            this.ckbTcpServerActive = new KryptonPage();
+            this.kryptonPageTcpServer = new KryptonPage();
             this.kryptonPanel5 = new KryptonPanel();
             this.mskTcpPort = new MaskedTextBox();
             this.ckbTcpServerAutostart = new CheckBox();
@@ -616,8 +616,8 @@ namespace ValbeRa
             this.kryptonPanel4.SuspendLayout();
             ((ISupportInitialize)this.kryptonPage4).BeginInit();
             this.kryptonPage4.SuspendLayout();
-            ((ISupportInitialize)this.ckbTcpServerActive).BeginInit();
-            this.ckbTcpServerActive.SuspendLayout();
+            ((ISupportInitialize)this.kryptonPageTcpServer).BeginInit();
+            this.kryptonPageTcpServer.SuspendLayout();
             ((ISupportInitialize)this.kryptonPanel5).BeginInit();
             this.kryptonPanel5.SuspendLayout();
             base.SuspendLayout();
@@ -708,7 +708,7 @@ namespace ValbeRa
             this.kryptonPage2,
             this.kryptonPage3,
             this.kryptonPage4,
-            this.ckbTcpServerActive});
+            this.kryptonPageTcpServer});
             this.kryptonNavigator1.SelectedIndex = 0;
             this.kryptonNavigator1.Size = new Size(224, 374);
             this.kryptonNavigator1.StateCommon.RibbonTab.TabDraw.BackColor1 = Color.Empty;
@@ -1507,57 +1507,57 @@ namespace ValbeRa
             this.toolTip1.AutomaticDelay = 200;
             this.toolTip1.IsBalloon = true;
             // 
-            // ckbTcpServerActive
+            // kryptonPageTcpServer
             // 
-            this.ckbTcpServerActive.Controls.Add(this.kryptonPanel5);
-            this.ckbTcpServerActive.MinimumSize = new Size(50, 50);
-            this.ckbTcpServerActive.Name = "ckbTcpServerActive";
-            this.ckbTcpServerActive.OverrideFocus.RibbonTab.TabDraw.BackColor1 = Color.Empty;
-            this.ckbTcpServerActive.OverrideFocus.RibbonTab.TabDraw.BackColor2 = Color.Empty;
-            this.ckbTcpServerActive.OverrideFocus.RibbonTab.TabDraw.BackColor3 = Color.Empty;
-            this.ckbTcpServerActive.OverrideFocus.RibbonTab.TabDraw.BackColor4 = Color.Empty;
-            this.ckbTcpServerActive.OverrideFocus.RibbonTab.TabDraw.BackColor5 = Color.Empty;
-            this.ckbTcpServerActive.OverrideFocus.RibbonTab.TabDraw.TextColor = Color.Empty;
-            this.ckbTcpServerActive.Size = new Size(222, 347);
-            this.ckbTcpServerActive.StateCommon.RibbonTab.TabDraw.BackColor1 = Color.Empty;
-            this.ckbTcpServerActive.StateCommon.RibbonTab.TabDraw.BackColor2 = Color.Empty;
-            this.ckbTcpServerActive.StateCommon.RibbonTab.TabDraw.BackColor3 = Color.Empty;
-            this.ckbTcpServerActive.StateCommon.RibbonTab.TabDraw.BackColor4 = Color.Empty;
-            this.ckbTcpServerActive.StateCommon.RibbonTab.TabDraw.BackColor5 = Color.Empty;
-            this.ckbTcpServerActive.StateCommon.RibbonTab.TabDraw.TextColor = Color.Empty;
-            this.ckbTcpServerActive.StateDisabled.RibbonTab.TabDraw.BackColor1 = Color.Empty;
-            this.ckbTcpServerActive.StateDisabled.RibbonTab.TabDraw.BackColor2 = Color.Empty;
-            this.ckbTcpServerActive.StateDisabled.RibbonTab.TabDraw.BackColor3 = Color.Empty;
-            this.ckbTcpServerActive.StateDisabled.RibbonTab.TabDraw.BackColor4 = Color.Empty;
-            this.ckbTcpServerActive.StateDisabled.RibbonTab.TabDraw.BackColor5 = Color.Empty;
-            this.ckbTcpServerActive.StateDisabled.RibbonTab.TabDraw.TextColor = Color.Empty;
-            this.ckbTcpServerActive.StateNormal.RibbonTab.TabDraw.BackColor1 = Color.Empty;
-            this.ckbTcpServerActive.StateNormal.RibbonTab.TabDraw.BackColor2 = Color.Empty;
-            this.ckbTcpServerActive.StateNormal.RibbonTab.TabDraw.BackColor3 = Color.Empty;
-            this.ckbTcpServerActive.StateNormal.RibbonTab.TabDraw.BackColor4 = Color.Empty;
-            this.ckbTcpServerActive.StateNormal.RibbonTab.TabDraw.BackColor5 = Color.Empty;
-            this.ckbTcpServerActive.StateNormal.RibbonTab.TabDraw.TextColor = Color.Empty;
-            this.ckbTcpServerActive.StatePressed.RibbonTab.TabDraw.BackColor1 = Color.Empty;
-            this.ckbTcpServerActive.StatePressed.RibbonTab.TabDraw.BackColor2 = Color.Empty;
-            this.ckbTcpServerActive.StatePressed.RibbonTab.TabDraw.BackColor3 = Color.Empty;
-            this.ckbTcpServerActive.StatePressed.RibbonTab.TabDraw.BackColor4 = Color.Empty;
-            this.ckbTcpServerActive.StatePressed.RibbonTab.TabDraw.BackColor5 = Color.Empty;
-            this.ckbTcpServerActive.StatePressed.RibbonTab.TabDraw.TextColor = Color.Empty;
-            this.ckbTcpServerActive.StateSelected.RibbonTab.TabDraw.BackColor1 = Color.Empty;
-            this.ckbTcpServerActive.StateSelected.RibbonTab.TabDraw.BackColor2 = Color.Empty;
-            this.ckbTcpServerActive.StateSelected.RibbonTab.TabDraw.BackColor3 = Color.Empty;
-            this.ckbTcpServerActive.StateSelected.RibbonTab.TabDraw.BackColor4 = Color.Empty;
-            this.ckbTcpServerActive.StateSelected.RibbonTab.TabDraw.BackColor5 = Color.Empty;
-            this.ckbTcpServerActive.StateSelected.RibbonTab.TabDraw.TextColor = Color.Empty;
-            this.ckbTcpServerActive.StateTracking.RibbonTab.TabDraw.BackColor1 = Color.Empty;
-            this.ckbTcpServerActive.StateTracking.RibbonTab.TabDraw.BackColor2 = Color.Empty;
-            this.ckbTcpServerActive.StateTracking.RibbonTab.TabDraw.BackColor3 = Color.Empty;
-            this.ckbTcpServerActive.StateTracking.RibbonTab.TabDraw.BackColor4 = Color.Empty;
-            this.ckbTcpServerActive.StateTracking.RibbonTab.TabDraw.BackColor5 = Color.Empty;
-            this.ckbTcpServerActive.StateTracking.RibbonTab.TabDraw.TextColor = Color.Empty;
-            this.ckbTcpServerActive.Text = "TCP Server";
-            this.ckbTcpServerActive.ToolTipTitle = "Page ToolTip";
-            this.ckbTcpServerActive.UniqueName = "B96B7183F00148E4B96B7183F00148E4";
+            this.kryptonPageTcpServer.Controls.Add(this.kryptonPanel5);
+            this.kryptonPageTcpServer.MinimumSize = new Size(50, 50);
+            this.kryptonPageTcpServer.Name = "kryptonPageTcpServer";
+            this.kryptonPageTcpServer.OverrideFocus.RibbonTab.TabDraw.BackColor1 = Color.Empty;
+            this.kryptonPageTcpServer.OverrideFocus.RibbonTab.TabDraw.BackColor2 = Color.Empty;
+            this.kryptonPageTcpServer.OverrideFocus.RibbonTab.TabDraw.BackColor3 = Color.Empty;
+            this.kryptonPageTcpServer.OverrideFocus.RibbonTab.TabDraw.BackColor4 = Color.Empty;
+            this.kryptonPageTcpServer.OverrideFocus.RibbonTab.TabDraw.BackColor5 = Color.Empty;
+            this.kryptonPageTcpServer.OverrideFocus.RibbonTab.TabDraw.TextColor = Color.Empty;
+            this.kryptonPageTcpServer.Size = new Size(222, 347);
+            this.kryptonPageTcpServer.StateCommon.RibbonTab.TabDraw.BackColor1 = Color.Empty;
+            this.kryptonPageTcpServer.StateCommon.RibbonTab.TabDraw.BackColor2 = Color.Empty;
+            this.kryptonPageTcpServer.StateCommon.RibbonTab.TabDraw.BackColor3 = Color.Empty;
+            this.kryptonPageTcpServer.StateCommon.RibbonTab.TabDraw.BackColor4 = Color.Empty;
+            this.kryptonPageTcpServer.StateCommon.RibbonTab.TabDraw.BackColor5 = Color.Empty;
+            this.kryptonPageTcpServer.StateCommon.RibbonTab.TabDraw.TextColor = Color.Empty;
+            this.kryptonPageTcpServer.StateDisabled.RibbonTab.TabDraw.BackColor1 = Color.Empty;
+            this.kryptonPageTcpServer.StateDisabled.RibbonTab.TabDraw.BackColor2 = Color.Empty;
+            this.kryptonPageTcpServer.StateDisabled.RibbonTab.TabDraw.BackColor3 = Color.Empty;
+            this.kryptonPageTcpServer.StateDisabled.RibbonTab.TabDraw.BackColor4 = Color.Empty;
+            this.kryptonPageTcpServer.StateDisabled.RibbonTab.TabDraw.BackColor5 = Color.Empty;
+            this.kryptonPageTcpServer.StateDisabled.RibbonTab.TabDraw.TextColor = Color.Empty;
+            this.kryptonPageTcpServer.StateNormal.RibbonTab.TabDraw.BackColor1 = Color.Empty;
+            this.kryptonPageTcpServer.StateNormal.RibbonTab.TabDraw.BackColor2 = Color.Empty;
+            this.kryptonPageTcpServer.StateNormal.RibbonTab.TabDraw.BackColor3 = Color.Empty;
+            this.kryptonPageTcpServer.StateNormal.RibbonTab.TabDraw.BackColor4 = Color.Empty;
+            this.kryptonPageTcpServer.StateNormal.RibbonTab.TabDraw.BackColor5 = Color.Empty;
+            this.kryptonPageTcpServer.StateNormal.RibbonTab.TabDraw.TextColor = Color.Empty;
+            this.kryptonPageTcpServer.StatePressed.RibbonTab.TabDraw.BackColor1 = Color.Empty;
+            this.kryptonPageTcpServer.StatePressed.RibbonTab.TabDraw.BackColor2 = Color.Empty;
+            this.kryptonPageTcpServer.StatePressed.RibbonTab.TabDraw.BackColor3 = Color.Empty;
+            this.kryptonPageTcpServer.StatePressed.RibbonTab.TabDraw.BackColor4 = Color.Empty;
+            this.kryptonPageTcpServer.StatePressed.RibbonTab.TabDraw.BackColor5 = Color.Empty;
+            this.kryptonPageTcpServer.StatePressed.RibbonTab.TabDraw.TextColor = Color.Empty;
+            this.kryptonPageTcpServer.StateSelected.RibbonTab.TabDraw.BackColor1 = Color.Empty;
+            this.kryptonPageTcpServer.StateSelected.RibbonTab.TabDraw.BackColor2 = Color.Empty;
+            this.kryptonPageTcpServer.StateSelected.RibbonTab.TabDraw.BackColor3 = Color.Empty;
+            this.kryptonPageTcpServer.StateSelected.RibbonTab.TabDraw.BackColor4 = Color.Empty;
+            this.kryptonPageTcpServer.StateSelected.RibbonTab.TabDraw.BackColor5 = Color.Empty;
+            this.kryptonPageTcpServer.StateSelected.RibbonTab.TabDraw.TextColor = Color.Empty;
+            this.kryptonPageTcpServer.StateTracking.RibbonTab.TabDraw.BackColor1 = Color.Empty;
+            this.kryptonPageTcpServer.StateTracking.RibbonTab.TabDraw.BackColor2 = Color.Empty;
+            this.kryptonPageTcpServer.StateTracking.RibbonTab.TabDraw.BackColor3 = Color.Empty;
+            this.kryptonPageTcpServer.StateTracking.RibbonTab.TabDraw.BackColor4 = Color.Empty;
+            this.kryptonPageTcpServer.StateTracking.RibbonTab.TabDraw.BackColor5 = Color.Empty;
+            this.kryptonPageTcpServer.StateTracking.RibbonTab.TabDraw.TextColor = Color.Empty;
+            this.kryptonPageTcpServer.Text = "TCP Server";
+            this.kryptonPageTcpServer.ToolTipTitle = "Page ToolTip";
+            this.kryptonPageTcpServer.UniqueName = "B96B7183F00148E4B96B7183F00148E4";
             // 
             // kryptonPanel5
             // 
@@ -1641,8 +1641,8 @@ namespace ValbeRa
             this.kryptonPanel4.PerformLayout();
             ((ISupportInitialize)this.kryptonPage4).EndInit();
             this.kryptonPage4.ResumeLayout(false);
-            ((ISupportInitialize)this.ckbTcpServerActive).EndInit();
-            this.ckbTcpServerActive.ResumeLayout(false);
+            ((ISupportInitialize)this.kryptonPageTcpServer).EndInit();
+            this.kryptonPageTcpServer.ResumeLayout(false);
             ((ISupportInitialize)this.kryptonPanel5).EndInit();
             this.kryptonPanel5.ResumeLayout(false);
             this.kryptonPanel5.PerformLayout();
