@@ -421,11 +421,11 @@ namespace ValbeRa
 
 		public void OpenResolution()
 		{
-			string rootfolder = Path.Combine(Application.StartupPath, "device");
+			string devicefolder = Path.Combine(Application.StartupPath, "device");
 			xmlRes = new XmlDocument();
 			try
 			{
-				xmlRes.Load(Path.Combine(rootfolder, "resolution.xml"));
+				xmlRes.Load(Path.Combine(devicefolder, "resolution.xml"));
 				XmlNodeList xmlNodeList = xmlRes.SelectNodes("//Resolution");
 				comboBox1.Items.Clear();
 				int selectedIndex = 0;
