@@ -8,7 +8,7 @@ namespace ValbeRa
 {
 	public partial class Objekte : KryptonForm
 	{
-		private void InitializeComponentPart4()
+		private void InitializeDvbDynamicCopyFolder()
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(Objekte));
 			txtSid.Minimum = new decimal(-1);

@@ -11,7 +11,7 @@ namespace ValbeRa
 		/// <summary>
 		/// Sets up controls already held in fields, so they must be constructed first.
 		/// </summary>
-		private void InitializeComponentPart3()
+		private void InitializeStaticSerialDateTimeDvb()
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(Objekte));
 			kryptonPageStatic.MinimumSize = new Size(50, 50);

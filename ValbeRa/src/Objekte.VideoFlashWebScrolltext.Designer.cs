@@ -30,7 +30,7 @@ namespace ValbeRa
 		/// exist. Image resource keys follow control names, so renaming a control needs matching
 		/// entries.
 		/// </summary>
-		private void InitializeComponentPart2()
+		private void InitializeVideoFlashWebScrolltext()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Objekte));
 				kryptonPageVideos.StateNormal.RibbonTab.TabDraw.BackColor2 = System.Drawing.Color.Empty;

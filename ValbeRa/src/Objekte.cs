@@ -12,8 +12,8 @@ namespace ValbeRa
     public partial class Objekte : ComponentFactory.Krypton.Toolkit.KryptonForm
     {
 		/// <summary>
-		/// Creates and configures the dialog's controls, continuing in InitializeComponentPart2
-		/// through InitializeComponentPart4.
+		/// Creates and configures the dialog's controls, continuing in InitializeVideoFlashWebScrolltext,
+		/// InitializeStaticSerialDateTimeDvb and InitializeDvbDynamicCopyFolder.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -688,9 +688,9 @@ namespace ValbeRa
 			kryptonPageVideos.StateDisabled.RibbonTab.TabDraw.BackColor5 = System.Drawing.Color.Empty;
 			kryptonPageVideos.StateDisabled.RibbonTab.TabDraw.TextColor = System.Drawing.Color.Empty;
 			kryptonPageVideos.StateNormal.RibbonTab.TabDraw.BackColor1 = System.Drawing.Color.Empty;
-			InitializeComponentPart2();
-			InitializeComponentPart3();
-			InitializeComponentPart4();
+			InitializeVideoFlashWebScrolltext();
+			InitializeStaticSerialDateTimeDvb();
+			InitializeDvbDynamicCopyFolder();
 		}
 	}
 }
