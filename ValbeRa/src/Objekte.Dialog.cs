@@ -556,8 +556,7 @@ namespace ValbeRa
 					btnCancel.Enabled=false;
 					btnOK.Enabled=false;
 					kryptonNavigator1.Enabled=false;
-                    string filename = System.IO.Path.GetFileName(openFileDialog1.FileName);
-					string destPath = Path.Combine(apppollfolder, filename);
+					string destPath = Path.Combine(apppollfolder, System.IO.Path.GetFileName(openFileDialog1.FileName));
 					try
 					{
 						toolStripProgressBar.Value = 0;

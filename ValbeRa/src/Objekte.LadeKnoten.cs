@@ -94,7 +94,7 @@ namespace ValbeRa
 					{ item = listViewImage.Items.Add(strNameFilter); }
 
 					if (parameter.Length > 1)
-					{ item.SubItems.Add(parameter[parameter.Length - 1].ToString().Trim()); }
+					{ item.SubItems.Add(parameter[parameter.Length - 1].Trim()); }
 					else
 					{ item.SubItems.Add(numImageLoop.Value.ToString()); }
 				}
@@ -189,7 +189,7 @@ namespace ValbeRa
 					}
 
 					if (parameter.Length > 1)
-					{ item.SubItems.Add(parameter[parameter.Length - 1].ToString().Trim()); }
+					{ item.SubItems.Add(parameter[parameter.Length - 1].Trim()); }
 					else
 					{ item.SubItems.Add(numWebLoop.Value.ToString()); }
 				}
@@ -293,7 +293,7 @@ namespace ValbeRa
 					{ item = listViewStaticText.Items.Add(strNameFilter); }
 
 					if (parameter.Length > 1)
-					{ item.SubItems.Add(parameter[parameter.Length - 1].ToString().Trim()); }
+					{ item.SubItems.Add(parameter[parameter.Length - 1].Trim()); }
 					else
 					{ item.SubItems.Add(numStaticLoop.Value.ToString()); }
 				}
@@ -994,8 +994,7 @@ namespace ValbeRa
 
 		private void DynamicAnzeigen()
 		{
-			string str = textBoxDynamic.Text;
-			labelDynamicText.Text = str;
+			labelDynamicText.Text = textBoxDynamic.Text;
 		}
 		#endregion
 

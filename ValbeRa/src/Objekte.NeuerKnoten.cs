@@ -570,8 +570,7 @@ namespace ValbeRa
             if (!IsLayoutEdit)
             {
                 //Neues Control-Element einfuegen (an letzer stelle)			
-                XmlNode childnode = xmlDoc.DocumentElement;
-                childnode.AppendChild(neuesControl);
+                xmlDoc.DocumentElement.AppendChild(neuesControl);
             }
             else
             {
