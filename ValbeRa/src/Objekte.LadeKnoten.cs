@@ -13,7 +13,7 @@ namespace ValbeRa
 			char[] anf_Imageart = new char[1] { ';' };
 			char[] anf_Imageartspeed = new char[1] { '+' };
 			
-			string[] test;
+			string[] eintraege;
 			string sorceroot = "|StartupPath|";
 			
 			XmlNode Root = xmlDoc.DocumentElement;
@@ -61,7 +61,7 @@ namespace ValbeRa
 				// Filename holds a ';'-separated list. Each entry may carry its own display time
 				// after a '+'. For example, "|StartupPath|\a.jpg+5; b.png" gives the rows "a.jpg"
 				// with 5 and "b.png" with the current loop value.
-				test = xmlnode.Attributes["Filename"].Value.Split(anf_Imageart);
+				eintraege = xmlnode.Attributes["Filename"].Value.Split(anf_Imageart);
 				listViewImage.Items.Clear();
                 // LoopTime is read before the rows are built, because entries without their own
                 // time take this value.
@@ -69,9 +69,9 @@ namespace ValbeRa
 
 				if (xmlnode.Attributes["Stretch"].Value == "true") { ckbStretch.Checked = true; } else { ckbStretch.Checked = false; }
 				
-				for (int i = 0; i < test.Length; i++)
+				for (int i = 0; i < eintraege.Length; i++)
 				{
-					string strNameFilter = test[i].Trim();
+					string strNameFilter = eintraege[i].Trim();
 					string[] parameter;
 					parameter = strNameFilter.Split(anf_Imageartspeed);
 
@@ -103,13 +103,13 @@ namespace ValbeRa
 			else if (xmlnode.Attributes["type"].Value == ControlElement[1])
 			{
 				kryptonNavigator1.SelectedIndex = 1;
-				test = xmlnode.Attributes["Filename"].Value.Split(anf_Imageart);
+				eintraege = xmlnode.Attributes["Filename"].Value.Split(anf_Imageart);
 				listViewVideo.Items.Clear();
 				
-				for (int i = 0; i < test.Length; i++)
+				for (int i = 0; i < eintraege.Length; i++)
 				{
 					string help;
-					help = test[i].Trim();
+					help = eintraege[i].Trim();
 
 					if (help.StartsWith("|StartupPath|"))
 					{
@@ -159,14 +159,14 @@ namespace ValbeRa
 			else if (xmlnode.Attributes["type"].Value == ControlElement[3])
 			{
 				kryptonNavigator1.SelectedIndex = 3;
-				test = xmlnode.Attributes["Filename"].Value.Split(anf_Imageart);
+				eintraege = xmlnode.Attributes["Filename"].Value.Split(anf_Imageart);
 				listViewWeb.Items.Clear();
 				numWebLoop.Value = int.Parse(xmlnode.Attributes["LoopTime"].Value);
 				
-				for (int i = 0; i < test.Length; i++)
+				for (int i = 0; i < eintraege.Length; i++)
 				{
 					string nodefile;
-					nodefile = test[i].Trim();
+					nodefile = eintraege[i].Trim();
 					
 					string[] parameter;
 					parameter = nodefile.Split(anf_Imageartspeed);
@@ -269,13 +269,13 @@ namespace ValbeRa
 			{
 				kryptonNavigator1.SelectedIndex = 5;
 
-				test = xmlnode.Attributes["Filename"].Value.Split(anf_Imageart);
+				eintraege = xmlnode.Attributes["Filename"].Value.Split(anf_Imageart);
 				listViewStaticText.Items.Clear();
 				numStaticLoop.Value = int.Parse(xmlnode.Attributes["LoopTime"].Value);
 				
-				for (int i = 0; i < test.Length; i++)
+				for (int i = 0; i < eintraege.Length; i++)
 				{
-					string strNameFilter = test[i].Trim();
+					string strNameFilter = eintraege[i].Trim();
 					string[] parameter;
 					parameter = strNameFilter.Split(anf_Imageartspeed);
 
