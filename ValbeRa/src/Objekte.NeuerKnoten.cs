@@ -302,24 +302,24 @@ namespace ValbeRa
             XmlAttribute attrFont = xmlDoc.CreateAttribute("Font");
             attrFont.Value = Konvertierung.FontInInvariant(tickerFont);
             //DateTimeattribute
-            XmlAttribute attrLabelFont = xmlDoc.CreateAttribute("Font");
-            attrLabelFont.Value = Konvertierung.FontInInvariant(DateTimeFont);            
+            XmlAttribute attrDTFont = xmlDoc.CreateAttribute("Font");
+            attrDTFont.Value = Konvertierung.FontInInvariant(DateTimeFont);            
             //Dynamicattribute
-            XmlAttribute attrLabelFont4 = xmlDoc.CreateAttribute("Font");
-            attrLabelFont4.Value = Konvertierung.FontInInvariant(DynamicFont);            
+            XmlAttribute attrDynFont = xmlDoc.CreateAttribute("Font");
+            attrDynFont.Value = Konvertierung.FontInInvariant(DynamicFont);            
 
             // Colours are written as "alpha;R;G;B", with alpha taken from the current slider or
             // spinner rather than from the colour itself. For example, slider 128 with pure red
             // gives "128;255;0;0".
             string Colorcode = string.Format("{0};{1};{2};{3}", trackBarTickerTrans.Value, tickerBgColor.R,
                                                                   tickerBgColor.G, tickerBgColor.B);
-            string Colorcode1 = string.Format("{0};{1};{2};{3}", numStaticTransparenz.Value, staticColor.R,
+            string ColorcodeStatic = string.Format("{0};{1};{2};{3}", numStaticTransparenz.Value, staticColor.R,
                                                                   staticColor.G, staticColor.B);
 
-            string Colorcode2 = string.Format("{0};{1};{2};{3}", trackBarDateTime.Value, DateTimeBgColor.R,
+            string ColorcodeDT = string.Format("{0};{1};{2};{3}", trackBarDateTime.Value, DateTimeBgColor.R,
                                       DateTimeBgColor.G, DateTimeBgColor.B);
 
-            string Colorcode3 = string.Format("{0};{1};{2};{3}", trackBarDynamicText.Value, DynamicBgColor.R,
+            string ColorcodeDyn = string.Format("{0};{1};{2};{3}", trackBarDynamicText.Value, DynamicBgColor.R,
                           DynamicBgColor.G, DynamicBgColor.B);
 
             XmlAttribute attrBackcolor = xmlDoc.CreateAttribute("BackColor");
@@ -328,15 +328,15 @@ namespace ValbeRa
             // here, including Scrolltext, uses the ticker colour code.
             if (kryptonNavigator1.SelectedPage.Name == "kryptonPageStatic")
             {
-                attrBackcolor.Value = Colorcode1;
+                attrBackcolor.Value = ColorcodeStatic;
             }
             else if (kryptonNavigator1.SelectedPage.Name == "kryptonPageDateTime")
             {
-                attrBackcolor.Value = Colorcode2;
+                attrBackcolor.Value = ColorcodeDT;
             }
             else if (kryptonNavigator1.SelectedPage.Name == "kryptonPageDynamic")
             {
-                attrBackcolor.Value = Colorcode3;
+                attrBackcolor.Value = ColorcodeDyn;
             }
             else 
             {
@@ -347,10 +347,10 @@ namespace ValbeRa
             XmlAttribute attrForecolor = xmlDoc.CreateAttribute("ForeColor");
             attrForecolor.Value = Konvertierung.ColorInInvariant(tickerFontColor);
 
-            XmlAttribute attrForecolor1 = xmlDoc.CreateAttribute("ForeColor");
-            attrForecolor1.Value = Konvertierung.ColorInInvariant(DateTimeFontColor);
-            XmlAttribute attrForecolor4 = xmlDoc.CreateAttribute("ForeColor");
-            attrForecolor4.Value = Konvertierung.ColorInInvariant(DynamicFontColor);
+            XmlAttribute attrDTForecolor = xmlDoc.CreateAttribute("ForeColor");
+            attrDTForecolor.Value = Konvertierung.ColorInInvariant(DateTimeFontColor);
+            XmlAttribute attrDynForecolor = xmlDoc.CreateAttribute("ForeColor");
+            attrDynForecolor.Value = Konvertierung.ColorInInvariant(DynamicFontColor);
 
             // LoopTime, LongDelay, Typewriter, RssActivate, RssRefresh and isURI are filled only
             // for their own page. On the other pages they stay unset, but those pages never append
@@ -541,8 +541,8 @@ namespace ValbeRa
             else if (kryptonNavigator1.SelectedPage.Name == "kryptonPageDateTime")
             {
                 neuesControl.Attributes.Append(attrPath);
-                neuesControl.Attributes.Append(attrLabelFont);
-                neuesControl.Attributes.Append(attrForecolor1);
+                neuesControl.Attributes.Append(attrDTFont);
+                neuesControl.Attributes.Append(attrDTForecolor);
                 neuesControl.Attributes.Append(attrBackcolor);
                 neuesControl.Attributes.Append(attrDTCulture);
                 neuesControl.Attributes.Append(attrDTDateformat);
@@ -559,8 +559,8 @@ namespace ValbeRa
                 neuesControl.Attributes.Append(attrDynVariable);
                 neuesControl.Attributes.Append(attrPath);                    
                 neuesControl.Attributes.Append(attrDynPollfolder);
-                neuesControl.Attributes.Append(attrLabelFont4);
-                neuesControl.Attributes.Append(attrForecolor4);
+                neuesControl.Attributes.Append(attrDynFont);
+                neuesControl.Attributes.Append(attrDynForecolor);
                 neuesControl.Attributes.Append(attrBackcolor);
                 neuesControl.Attributes.Append(attrDynAlign);
             }
