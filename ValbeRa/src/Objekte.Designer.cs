@@ -213,7 +213,7 @@ namespace ValbeRa
         private const Int32 PROGRESS_CONTINUE = 0;
 
         [DllImport("Kernel32.dll", CharSet = CharSet.Auto, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
-        private static extern Boolean CopyFileEx(String lpExistingFileName, String lpNewFileName, Fortschritt lpFortschrittRoutine, IntPtr lpData, ref Boolean pbCancel, Int32 dwCopyFlags);
+        private static extern Boolean CopyFileEx(String lpExistingFileName, String lpNewFileName, Fortschritt lpProgressRoutine, IntPtr lpData, ref Boolean pbCancel, Int32 dwCopyFlags);
 
         #endregion
         protected override void Dispose(bool disposing)
