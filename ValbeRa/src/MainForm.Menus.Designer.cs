@@ -28,7 +28,7 @@ namespace ValbeRa
 		/// Context menu items reuse the ribbon buttons' click handlers. The EndInit and
 		/// ResumeLayout calls stay last, so layout runs after every control is added.
 		/// </summary>
-		private void InitializeComponentPart4()
+		private void InitializeMenus()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.kryptonRibbon1.StateTracking.RibbonGroupCollapsedBack.BackColor1 = System.Drawing.Color.Empty;

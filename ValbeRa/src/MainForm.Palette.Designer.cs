@@ -12,7 +12,7 @@ namespace ValbeRa
 
 public partial class MainForm : KryptonForm, IMessageFilter
 {
-	private void InitializeComponentPart2()
+	private void InitializePalettes()
 	{
 		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 

@@ -18,7 +18,7 @@ namespace ValbeRa
 		/// <summary>
 		/// Color.Empty leaves each ribbon colour unset, so the palette's own value applies instead.
 		/// </summary>
-		void InitializeComponentPart3()
+		void InitializeRibbon()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.kryptonPalette1.Ribbon.RibbonGroupCollapsedFrameBack.StateCommon.BackColor5 = System.Drawing.Color.Empty;

@@ -894,9 +894,9 @@ namespace ValbeRa
             // kHeaderGroupCalendar.Panel
             // 
             this.kHeaderGroupCalendar.Panel.Controls.Add(this.dayView1);
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
+            InitializePalettes();
+            InitializeRibbon();
+            InitializeMenus();
         }
         #endregion
     }
