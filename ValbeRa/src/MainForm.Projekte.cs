@@ -234,17 +234,17 @@ namespace ValbeRa
 		}
 
 		/// <summary>
-		/// The button of the overview pane (buttonSpecHeaderGroup2) collapses the left side.
+		/// The button of the overview pane collapses the left side.
 		/// </summary>
-		private void buttonSpecHeaderGroup1_Click(object sender, EventArgs e)
+		private void buttonSpecHeaderGroup2_Click(object sender, EventArgs e)
 		{
 			KlappeBereich(kryptonSplitContainer1, buttonSpecHeaderGroup2, ref _widthLeftRight, KopfHoehe(kHeaderGroupGlobal), FixedPanel.Panel1);
 		}
 
 		/// <summary>
-		/// The button of the layout pane (buttonSpecHeaderGroup1) collapses it to its header above the calendar.
+		/// The button of the layout pane collapses it to its header above the calendar.
 		/// </summary>
-		private void buttonSpecHeaderGroup2_Click_1(object sender, EventArgs e)
+		private void buttonSpecHeaderGroup1_Click(object sender, EventArgs e)
 		{
 			KlappeBereich(kryptonSplitContainer2, buttonSpecHeaderGroup1, ref _heightUpDown, KopfHoehe(kHeaderGroupLayout), FixedPanel.Panel1);
 		}

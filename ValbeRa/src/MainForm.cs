@@ -392,7 +392,7 @@ namespace ValbeRa
             this.buttonSpecHeaderGroup2.Image = null;
             this.buttonSpecHeaderGroup2.ToolTipImage = null;
             this.buttonSpecHeaderGroup2.UniqueName = "C431466AC7ED45D9C431466AC7ED45D9";
-            this.buttonSpecHeaderGroup2.Click += new System.EventHandler(this.buttonSpecHeaderGroup1_Click);
+            this.buttonSpecHeaderGroup2.Click += new System.EventHandler(this.buttonSpecHeaderGroup2_Click);
             // 
             // kryptonSplitContainer3
             // 
@@ -672,7 +672,7 @@ namespace ValbeRa
             this.buttonSpecHeaderGroup1.Image = null;
             this.buttonSpecHeaderGroup1.ToolTipImage = null;
             this.buttonSpecHeaderGroup1.UniqueName = "76444DEA7EE3488476444DEA7EE34884";
-            this.buttonSpecHeaderGroup1.Click += new System.EventHandler(this.buttonSpecHeaderGroup2_Click_1);
+            this.buttonSpecHeaderGroup1.Click += new System.EventHandler(this.buttonSpecHeaderGroup1_Click);
             // 
             // listViewLayouts
             // 
