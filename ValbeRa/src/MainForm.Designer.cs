@@ -230,7 +230,7 @@ namespace ValbeRa
         private Statustyp art;
         private System.Collections.Generic.List<Calendar.Appointment> m_Appointments;
         private int _widthLeftRight;
-        private int _widthLeftRight2;
+        private int _heightUpDown2;
         private int _heightUpDown;
 
         /// <summary>

@@ -251,7 +251,7 @@ namespace ValbeRa
 
 		private void buttonSpecHeaderGroup3_Click(object sender, EventArgs e)
 		{
-			KlappeBereich(kryptonSplitContainer3, buttonSpecHeaderGroup3, ref _widthLeftRight2, kryptonSplitContainer3.Height - kryptonSplitContainer3.SplitterWidth - KopfHoehe(kHeaderGroupPlayers), FixedPanel.Panel2);
+			KlappeBereich(kryptonSplitContainer3, buttonSpecHeaderGroup3, ref _heightUpDown2, kryptonSplitContainer3.Height - kryptonSplitContainer3.SplitterWidth - KopfHoehe(kHeaderGroupPlayers), FixedPanel.Panel2);
 		}
 
 		private void buttonSpecHelp_Click(object sender, EventArgs e)
