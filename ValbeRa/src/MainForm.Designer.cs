@@ -227,7 +227,7 @@ namespace ValbeRa
         private System.Drawing.Color appColor;
         private System.DateTime startDate;
         private ObjectArt dvObjectArt;
-        private Statustyp art;
+        private Statustyp ablageArt;
         private System.Collections.Generic.List<Calendar.Appointment> m_Appointments;
         private int _widthLeftRight;
         private int _heightUpDown2;

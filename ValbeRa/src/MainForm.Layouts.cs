@@ -141,7 +141,7 @@ namespace ValbeRa
 
 		private void tsmLayoutEinfuegen_Click(object sender, EventArgs e)
 		{
-			if (art == Statustyp.None)
+			if (ablageArt == Statustyp.None)
 			{
 				return;
 			}
@@ -151,7 +151,7 @@ namespace ValbeRa
 				MessageBox.Show("The file " + ziel + " already exists.", "Paste", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
-			if (art == Statustyp.Copy)
+			if (ablageArt == Statustyp.Copy)
 			{
 				File.Copy(Pfad("layouts", ablagePfad), Pfad("layouts", ziel));
 				LadeLayoutListe();
@@ -159,7 +159,7 @@ namespace ValbeRa
 			else
 			{
 				VerschiebeLayout(ablagePfad, ziel, ablagePfad.EndsWith(".grp") ? (int)ImageArt.Group : (int)ImageArt.Layout);
-				art = Statustyp.None;
+				ablageArt = Statustyp.None;
 			}
 		}
 
@@ -192,7 +192,7 @@ namespace ValbeRa
 		}
 
 		/// <summary>
-		/// Path below layouts\ of the layout or group that Copy or Move put on the clipboard (art).
+		/// Path below layouts\ of the layout or group that Copy or Move put on the clipboard (ablageArt).
 		/// </summary>
 		private string ablagePfad = string.Empty;
 
@@ -211,7 +211,7 @@ namespace ValbeRa
 			int bildArt = GewaehlteArt();
 			if (bildArt > (int)ImageArt.Folder)
 			{
-				art = status;
+				ablageArt = status;
 				ablagePfad = LayoutRelativ(listViewLayouts.SelectedItems[0].Text + LayoutEndung(bildArt));
 			}
 		}
