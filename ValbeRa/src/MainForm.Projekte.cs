@@ -9,7 +9,7 @@ namespace ValbeRa
 {
 	public partial class MainForm : KryptonForm, IMessageFilter
 	{
-		private const int HalbeStunde = 18;
+		private const int HalbeStundeHoehe = 18;
 
 		/// <summary>
 		/// Asks about unsaved changes of the project: Yes saves, No discards; false means stay (Cancel or save aborted).
@@ -403,7 +403,7 @@ namespace ValbeRa
 		private void kryptonRibbonGroupButtonNormalView_Click(object sender, EventArgs e)
 		{
 			dayView1.StartDate = DateTime.Today;
-			dayView1.HalfHourHeight = HalbeStunde;
+			dayView1.HalfHourHeight = HalbeStundeHoehe;
 			SetzeKalender();
 		}
 
@@ -444,7 +444,7 @@ namespace ValbeRa
 
 		private void kryptonRibbonGroupButtonZoomCalendar_Click(object sender, EventArgs e)
 		{
-			dayView1.HalfHourHeight = 2 * HalbeStunde;
+			dayView1.HalfHourHeight = 2 * HalbeStundeHoehe;
 		}
 
 		private void kryptonSplitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
