@@ -105,7 +105,7 @@ namespace ValbeRa
 		private void OeffneTermin(Calendar.Appointment termin)
 		{
 			bool gruppe = GewaehlteArt() == (int)ImageArt.Group;
-			string name = GewaehlteArt() > 0 ? listViewLayouts.SelectedItems[0].Text : "";
+			string name = GewaehlteArt() > (int)ImageArt.Folder ? listViewLayouts.SelectedItems[0].Text : "";
 			string ordner = layoutFolder;
 			if (termin != null)
 			{
