@@ -7,7 +7,7 @@ using System.Xml;
 using ValbeRa;
 using Xunit;
 
-// Issue 7: projects, calendar events, settings and exit, driven through MainForm's own handlers.
+// Projects, calendar events, settings and exit, driven through MainForm's own handlers.
 public class ProjekteTests
 {
     static string Start => Application.StartupPath;
