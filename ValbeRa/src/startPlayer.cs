@@ -230,16 +230,16 @@ namespace ValbeRa
         private void timer1_Tick(object sender, System.EventArgs e)
         {
             DateTime datetime = DateTime.Now;
-            System.Collections.ArrayList arryList = new System.Collections.ArrayList();
+            System.Collections.ArrayList startTimes = new System.Collections.ArrayList();
             try
             {
                 // Start times are parsed without a date, which gives today at that time. Sorted,
                 // they let the catch-up search below find the latest slot that has already begun.
                 foreach (XmlNode item in list)
                 {
-                    arryList.Add(DateTime.Parse(item.Attributes["start"].Value));
+                    startTimes.Add(DateTime.Parse(item.Attributes["start"].Value));
                 }
-                arryList.Sort();
+                startTimes.Sort();
                 foreach (XmlNode item in list)
                 {
                     // An event fires during the minute after its start. timer1 ticks every 3 s, so
@@ -274,11 +274,11 @@ namespace ValbeRa
                         // Example: starts 08:00, 12:00 and 16:00 at 13:00 give index 1, so the
                         // 12:00 event opens. Before 08:00 the index stays -1 and nothing opens.
                         int arrayPlace = -1;
-                        DateTime morningDate = DateTime.Now;
+                        DateTime now = DateTime.Now;
                         #region search for now
-                        foreach (DateTime obj in arryList)
+                        foreach (DateTime startTime in startTimes)
                         {
-                            if (obj > morningDate)
+                            if (startTime > now)
                             {
                                 break;
                             }
@@ -292,7 +292,7 @@ namespace ValbeRa
                             {
                                 // Events are matched by start time, so of several events sharing a
                                 // start only the first in document order opens.
-                                if ((DateTime)(arryList[arrayPlace]) 
+                                if ((DateTime)(startTimes[arrayPlace]) 
                                     == DateTime.Parse(datItem.Attributes["start"].Value) &&
                                     !IstFormOffen(datItem.Attributes["name"].Value))
                                 {
