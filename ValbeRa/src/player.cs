@@ -380,7 +380,7 @@ namespace ValbeRa
                 try
                 {
 				CheckOK(type == null, part, "Das type-Attribute fehlt");
-                SchreibeLogDateien(type.Value.ToString());
+                SchreibeLogDateien(type.Value);
 				string controlType = part.Attributes["type"].Value;
 				// Type.GetType only searches the calling assembly and mscorlib for a bare name, so
 				// Windows Forms types are qualified with the Windows Forms assembly's full name.
