@@ -625,9 +625,9 @@ namespace ValbeRa
         private void SchreibeLogDateien(string infos)
         {
             // One log file per day, named from day, month and year.
-            string strMessage = System.DateTime.Now.ToString("ddMMyyyy");
-            strMessage += "_playerlog.log";
-            StreamWriter standardAusgabe = File.AppendText(Path.Combine(Application.StartupPath,"stat\\logs\\" + strMessage));
+            string logdatei = System.DateTime.Now.ToString("ddMMyyyy");
+            logdatei += "_playerlog.log";
+            StreamWriter standardAusgabe = File.AppendText(Path.Combine(Application.StartupPath,"stat\\logs\\" + logdatei));
             try
             {
                 LogAnhaengen(infos, standardAusgabe);
@@ -643,9 +643,9 @@ namespace ValbeRa
 
         private void SchreibeErrorDateien(string infos)
         {
-            string strMessage = System.DateTime.Now.ToString("ddMMyyyy");
-            strMessage += "_playererror.log";
-            StreamWriter standardAusgabe = File.AppendText(Path.Combine(Application.StartupPath,"stat\\errors\\" + strMessage));
+            string logdatei = System.DateTime.Now.ToString("ddMMyyyy");
+            logdatei += "_playererror.log";
+            StreamWriter standardAusgabe = File.AppendText(Path.Combine(Application.StartupPath,"stat\\errors\\" + logdatei));
             try
             {
                 ErrorAnhaengen(infos, standardAusgabe);
