@@ -60,8 +60,7 @@ namespace ValbeRa
 			wsvUser = Props.WebUser.Trim();
 			wsvPassword = Props.WebPassword.Trim();
 			wsv.Url = wsvURL;
-			ICredentials nc = new NetworkCredential( wsvUser, wsvPassword);
-			wsv.Credentials = nc;
+			wsv.Credentials = new NetworkCredential( wsvUser, wsvPassword);
 			// A timeout of -1 means the calls wait without limit, so large chunks on slow links
 			// are not cut off.
 			wsv.Timeout = -1;
@@ -76,8 +75,7 @@ namespace ValbeRa
 		
 		private void LadeProjekteinComboBox()
 		{
-			string startupPath = System.Windows.Forms.Application.StartupPath;
-			DirectoryInfo dirInfo_Datenbanken = new DirectoryInfo(System.IO.Path.Combine (startupPath,"projects"));
+			DirectoryInfo dirInfo_Datenbanken = new DirectoryInfo(System.IO.Path.Combine (System.Windows.Forms.Application.StartupPath,"projects"));
 			cbProjekte.Items.Clear();
 			foreach (FileInfo file in dirInfo_Datenbanken.GetFiles("*.projekt"))
 			{
@@ -361,7 +359,7 @@ namespace ValbeRa
 					}
 					else
 					{
-						XmlAttribute att = (XmlAttribute)xmlDoc1.CreateAttribute("ua");
+						XmlAttribute att = xmlDoc1.CreateAttribute("ua");
 						att.Value = "2" + DateTime.Now.Ticks.ToString();
 						proj.Attributes.Append(att);
 					}
