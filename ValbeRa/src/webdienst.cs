@@ -75,9 +75,9 @@ namespace ValbeRa
 		
 		private void LadeProjekteinComboBox()
 		{
-			DirectoryInfo dirInfo_Datenbanken = new DirectoryInfo(System.IO.Path.Combine (System.Windows.Forms.Application.StartupPath,"projects"));
+			DirectoryInfo dirInfo_Projekte = new DirectoryInfo(System.IO.Path.Combine (System.Windows.Forms.Application.StartupPath,"projects"));
 			cbProjekte.Items.Clear();
-			foreach (FileInfo file in dirInfo_Datenbanken.GetFiles("*.projekt"))
+			foreach (FileInfo file in dirInfo_Projekte.GetFiles("*.projekt"))
 			{
 				cbProjekte.Items.Add(file.Name);
 			}
@@ -122,8 +122,8 @@ namespace ValbeRa
 								XmlDocument doc = new XmlDocument();
 								doc.Load(System.IO.Path.Combine(Application.StartupPath, "layouts//" + layout.Attributes["name"].Value.Trim()));
 								
-								XmlNode rootNode1 = doc.DocumentElement;
-								XmlNodeList ctrllayouts = rootNode1.SelectNodes("//Control");
+								XmlNode grpRootNode = doc.DocumentElement;
+								XmlNodeList ctrllayouts = grpRootNode.SelectNodes("//Control");
 								if (ctrllayouts.Count > 0)
 								{
 									foreach (XmlNode ctrllayout in ctrllayouts)
@@ -345,11 +345,11 @@ namespace ValbeRa
 			
 			if (cbProjekte.Text.Trim() != "")
 			{
-				XmlDocument xmlDoc1 = new XmlDocument();
+				XmlDocument projektDoc = new XmlDocument();
 				try
 				{
-					xmlDoc1.Load(System.IO.Path.Combine(Application.StartupPath, "projects\\" + cbProjekte.Text.Trim()));
-					XmlElement proj = xmlDoc1.DocumentElement;
+					projektDoc.Load(System.IO.Path.Combine(Application.StartupPath, "projects\\" + cbProjekte.Text.Trim()));
+					XmlElement proj = projektDoc.DocumentElement;
 					if (proj.HasAttribute("ua"))
 					{
 						// The project's "ua" attribute is set to "2" followed by the current
@@ -359,12 +359,12 @@ namespace ValbeRa
 					}
 					else
 					{
-						XmlAttribute att = xmlDoc1.CreateAttribute("ua");
+						XmlAttribute att = projektDoc.CreateAttribute("ua");
 						att.Value = "2" + DateTime.Now.Ticks.ToString();
 						proj.Attributes.Append(att);
 					}
 					
-					xmlDoc1.Save(System.IO.Path.Combine(Application.StartupPath, "projects\\" + cbProjekte.Text.Trim()));
+					projektDoc.Save(System.IO.Path.Combine(Application.StartupPath, "projects\\" + cbProjekte.Text.Trim()));
 				}
 				catch (Exception ex)
 				{
@@ -446,9 +446,9 @@ namespace ValbeRa
 		{
 			// There is one log file per day and project, named by the day in ddMMyyyy form, an
 			// underscore, the project file name and ".log".
-			String update = DateTime.Now.ToString("ddMMyyyy");
-			update += "_" + cbProjekte.Text.Trim() + ".log";
-			StreamWriter sw=File.AppendText(System.IO.Path.Combine (Application.StartupPath,"logs\\" + update));
+			String logdatei = DateTime.Now.ToString("ddMMyyyy");
+			logdatei += "_" + cbProjekte.Text.Trim() + ".log";
+			StreamWriter sw=File.AppendText(System.IO.Path.Combine (Application.StartupPath,"logs\\" + logdatei));
 			
 			try
 			{
