@@ -135,12 +135,7 @@ namespace ValbeRa
                 // Clearing first means the list holds a single entry afterwards.
                 MainForm.asaveData.Clear();
 
-                string folder_FName = lsfFName;
-                string sSlideFolderTmp = SlideFolder;
-                string sHeadFileNameTmp = HeadFileName;
-                DateTime dTime = DateTime.Now;
-
-                MainForm.asaveData.Add(new ASaveStructData(folder_FName, sSlideFolderTmp, sHeadFileNameTmp, dTime));
+                MainForm.asaveData.Add(new ASaveStructData(lsfFName, SlideFolder, HeadFileName, DateTime.Now));
             }
             catch (Exception ex)
             {
@@ -161,12 +156,7 @@ namespace ValbeRa
             {
                 // The cSlide argument is not used.
                 MainForm.asaveData.Clear();
-                string folder_FName = lsfFName;
-                string sSlideFolderTmp = SlideFolder;
-                string sHeadFileNameTmp = HeadFileName;
-
-                DateTime dTime = DateTime.Now;
-                MainForm.asaveData.Add(new ASaveStructData(folder_FName, sSlideFolderTmp, sHeadFileNameTmp, dTime));
+                MainForm.asaveData.Add(new ASaveStructData(lsfFName, SlideFolder, HeadFileName, DateTime.Now));
             }
             catch (Exception ex)
             {
