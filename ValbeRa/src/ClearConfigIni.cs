@@ -27,8 +27,8 @@ namespace ValbeRa
                     // subfolders included, is deleted.
                     string _sPath = Path.GetDirectoryName(Properties.Settings.Default.Temp_DirName);
                     //user.config
-                    foreach (string e in Directory.GetFiles(_sPath, "*.config", SearchOption.AllDirectories))
-                        File.Delete(e);
+                    foreach (string configFile in Directory.GetFiles(_sPath, "*.config", SearchOption.AllDirectories))
+                        File.Delete(configFile);
 
                     // config.ini is looked for in the folder named by the LA_Util_IniPath app
                     // setting.
@@ -64,8 +64,8 @@ namespace ValbeRa
                 {
                     string _sPath = Path.GetDirectoryName(Properties.Settings.Default.Temp_DirName);
                     //user.config
-                    foreach (string ex in Directory.GetFiles(_sPath, "*.config", SearchOption.AllDirectories))
-                        File.Delete(ex);
+                    foreach (string configFile in Directory.GetFiles(_sPath, "*.config", SearchOption.AllDirectories))
+                        File.Delete(configFile);
 
                     if (File.Exists(ConfigurationManager.AppSettings["LA_Util_IniPath"] + @"\config.ini")) 
                         File.Delete(ConfigurationManager.AppSettings["LA_Util_IniPath"] + @"\config.ini");
