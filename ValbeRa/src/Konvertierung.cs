@@ -72,7 +72,7 @@ namespace ValbeRa
             string retstr = "Arial, 32pt";
 
             TypeConverter convert = TypeDescriptor.GetConverter(typeof(Font));
-            retstr = (string)convert.ConvertToInvariantString(font);
+            retstr = convert.ConvertToInvariantString(font);
             return retstr;
         }
         public static Font InvariantStringInFont(string attribut)
