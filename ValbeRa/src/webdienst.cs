@@ -502,7 +502,7 @@ namespace ValbeRa
 	
 					string projectname = ue.projectname;
 					System.IO.FileInfo fileToSend = new System.IO.FileInfo(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath,filename));
-					DateTime createTime = fileToSend.LastWriteTime;
+					DateTime lastWriteTime = fileToSend.LastWriteTime;
 					long groesse = fileToSend.Length;
 					String name;
 					// With no target name the file keeps its relative path on the server. Only
@@ -518,11 +518,11 @@ namespace ValbeRa
 		
 					// The spinner counts in KB and is limited to 4 through 50000, so the buffer is
 					// 4,096 to 51,200,000 bytes. The default of 256 gives 262,144 bytes.
-					int offset = (int)numericChunk.Value * 1024; // Size des Buffers
+					int chunkSize = (int)numericChunk.Value * 1024; // Size des Buffers
 		
 					// A file is skipped when the server already holds it with the same name, size
 					// and last write time.
-					if (wsv.IsFileOK(name, groesse, createTime)== false )
+					if (wsv.IsFileOK(name, groesse, lastWriteTime)== false )
 					{
 						bool bTransferOK;
 						// The whole file is sent again from the start until the server confirms
@@ -535,11 +535,11 @@ namespace ValbeRa
 							// Send a byte array
 							using (FileStream fs = new FileStream(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath,filename), FileMode.Open, FileAccess.Read, FileShare.Read))
 							{
-								Byte[] chunk = new Byte[offset];
+								Byte[] chunk = new Byte[chunkSize];
 								long dataread = 0;
 								long bytesread = 0;
 								
-								while ((dataread = fs.Read(chunk, 0, offset)) > 0)
+								while ((dataread = fs.Read(chunk, 0, chunkSize)) > 0)
 								{
 									// The final read is usually short, so the chunk is cut to the
 									// bytes actually read and the server never gets stale tail
@@ -547,7 +547,7 @@ namespace ValbeRa
 									// out as 256, 256 and 88 KB.
 									if (dataread != chunk.Length)
 									{
-										offset = (int)dataread;
+										chunkSize = (int)dataread;
 										Byte[] chunkSmaller = new Byte[dataread];
 										Array.Copy(chunk, chunkSmaller, dataread);
 										chunk = chunkSmaller;
@@ -555,7 +555,7 @@ namespace ValbeRa
 									
 									// The position is taken before this chunk is counted, so the
 									// first chunk goes at 0, the second at 262,144, and so on.
-									wsv.AppendChunk(name, chunk, bytesread, createTime);
+									wsv.AppendChunk(name, chunk, bytesread, lastWriteTime);
 									bytesread += dataread;
 									// Percent of the file sent so far. Sending 262,144 bytes of a
 									// 1,048,576 byte file reports 25.
@@ -564,7 +564,7 @@ namespace ValbeRa
 								}
 							}
 							
-							if (wsv.IsFileOK(name, groesse, createTime))
+							if (wsv.IsFileOK(name, groesse, lastWriteTime))
 							{
 								bTransferOK = true;
 								lbxStatus.Invoke(new MethodInvoker(delegate { lbxStatus.Items.Add(name + " ok"); }));
